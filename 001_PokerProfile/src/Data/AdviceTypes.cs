@@ -10,6 +10,7 @@ namespace PokerProfile.Data
         Check,
         Call,
         Raise,
-        Bet
+        Bet,
+        Unknown = Null
     }
 }

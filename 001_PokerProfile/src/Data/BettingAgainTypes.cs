@@ -8,6 +8,9 @@ namespace PokerProfile.Data
         Null,
         FlopFlop,
         FlopTurn,
-        TurnRiver
+        TurnRiver,
+        PreflopBetting = FlopFlop,
+        FlopBetting = FlopTurn,
+        TurnBetting = TurnRiver
     }
 }

@@ -11,5 +11,6 @@ namespace PokerProfile.Data
         FlopLateAllCheck,
         TurnLastNoBet,
         RiverLastAllCheck,
+        Unknown = Null
     }
 }

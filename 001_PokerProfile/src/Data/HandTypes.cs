@@ -15,6 +15,8 @@ namespace PokerProfile.Data
         Trip,
         Set,
         TwoPairsNoBoard,
-        TopPairNutKickerNoBoard
+        TopPairNutKickerNoBoard,
+        Min = Quads,
+        Max = TopPairNutKickerNoBoard
     }
 }

@@ -17,6 +17,7 @@ namespace PokerProfile.Data
 		Late,
 		Button,
 		First,
-		Last
+		Last,
+		Unknown = Null
 	}
 }

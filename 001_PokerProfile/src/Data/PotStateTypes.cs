@@ -10,6 +10,7 @@ namespace PokerProfile.Data
         Called,
         Raised,
         Reraised,
-        ReraisedBack2U
+        ReraisedBack2U,
+        Unknown = Null
     }
 }

@@ -10,6 +10,8 @@ namespace PokerProfile.Data
         Flop,
         Turn,
         River,
-        Result
+        Result,
+        Unknown = Null,
+        Preflop = PreFlop
     }
 }

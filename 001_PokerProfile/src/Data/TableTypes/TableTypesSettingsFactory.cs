@@ -105,7 +105,7 @@ namespace PokerProfile.Data.TableTypes
 		/// Loades TableTypes settings from directory
 		/// </summary>
 		/// <returns>Instance of TableTypeSettings</returns>
-		private static TableTypesSettingsFactory instance = null;
+		internal static TableTypesSettingsFactory instance = null;
 		public static TableTypesSettingsFactory Instance
 		{
 			get

@@ -1,7 +1,7 @@
 using PokerProfile;
 using System.Xml.Serialization;
 
-namespace PokerUI
+namespace PokerProfile.Data.TableTypes
 {
 	/// <summary>
 	/// Klasse zum Kapseln einer Änderungsregel im XML-Format.

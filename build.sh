@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Builds every part (C# assemblies, native libraries, data) into bin/ and runs all tests under Xvfb.
+set -eu
+cd "$(dirname "$0")"
+dotnet build Poker.slnx -m:1 -nologo -v:q
+runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -path '*net48*' -name xunit.console.exe | head -n 1)
+MONO_IOMAP=all xvfb-run -a mono "$runner" bin/tests.dll -noshadow
