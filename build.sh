@@ -4,4 +4,7 @@ set -eu
 cd "$(dirname "$0")"
 dotnet build Poker.slnx -m:1 -nologo -v:q
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -path '*net48*' -name xunit.console.exe | head -n 1)
-MONO_IOMAP=all xvfb-run -a mono "$runner" bin/tests.dll -noshadow
+# Per-user settings of the tests go to a temporary folder, not the real one.
+user=$(mktemp -d)
+XDG_DATA_HOME=$user XDG_CONFIG_HOME=$user MONO_IOMAP=all xvfb-run -a mono "$runner" bin/tests.dll -noshadow
+rm -rf "$user"

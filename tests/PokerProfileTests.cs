@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using PokerProfile;
 using PokerProfile.Data;
 using PokerProfile.Data.Cards;
@@ -129,6 +130,135 @@ namespace Tests
 			ArrayList raised = ActionList.GetActionList(new Combination(RoundTypes.Flop, PositionTypes.Late, PotStateTypes.Raised));
 			Assert.Equal(new object[] { new ProfileAction(ActionTypes.Fold), new ProfileAction(ActionTypes.Call), new ProfileAction(ActionTypes.Reraise) },
 				raised.GetRange(0, 3).ToArray());
+		}
+
+		/// <summary>
+		/// An old binary profile: every action Null except, at pot state Raised, Fold/Call 25
+		/// (stored in the old pair order) for pre-flop group 5 at position code 6 and flop group 5
+		/// at position code 2; then notes, bluffing, check-raise and slow play with known values.
+		/// </summary>
+		private static byte[] MakeOldFormatFile()
+		{
+			MemoryStream stream = new MemoryStream();
+			BinaryWriter writer = new BinaryWriter(stream);
+			HandGroupsBase[] rounds = { HandGroupsProvider.Instance.PreFlopHandGroups, HandGroupsProvider.Instance.FlopHandGroups,
+				HandGroupsProvider.Instance.TurnHandGroups, HandGroupsProvider.Instance.RiverHandGroups };
+			for (int round = 0; round < rounds.Length; round++)
+				for (int group = 0; group < rounds[round].Items.Count; group++)
+					for (int position = 0; position < 7; position++)
+					{
+						writer.Write(position);
+						for (int potState = 0; potState < 5; potState++)
+						{
+							bool marked = group == 5 && potState == 2 && (round == 0 && position == 6 || round == 1 && position == 2);
+							writer.Write(marked ? 0 : 6);
+							writer.Write(marked ? 3 : 6);
+							writer.Write(marked ? 25 : 0);
+						}
+					}
+			writer.Write("plays tight".PadRight(500, '\0').ToCharArray());
+			for (int i = 0; i < 5; i++)
+				WriteOldPlayingStyle(writer, 10 * i);
+			for (int i = 0; i < 3; i++)
+			{
+				writer.Write(5 * i);
+				writer.Write(i);
+			}
+			writer.Write(4);
+			writer.Write(true);
+			for (int i = 0; i < 30; i++)
+			{
+				writer.Write(i);
+				WriteOldPlayingStyle(writer, i);
+			}
+			for (int i = 0; i < 10; i++)
+				WriteOldPlayingStyle(writer, 50 + i);
+			return stream.ToArray();
+		}
+
+		private static void WriteOldPlayingStyle(BinaryWriter writer, int value)
+		{
+			writer.Write(new byte[16]);
+			writer.Write(value);
+		}
+
+		[Fact]
+		public void ControllerOpensBothFormatsAndSavesTheCurrentOne()
+		{
+			string oldPath = Path.Combine(folder, "old.ppf");
+			File.WriteAllBytes(oldPath, MakeOldFormatFile());
+			string xmlPath = Path.Combine(folder, "new.ppf");
+			ProfileController.Instance.SaveProfile(MakeFilledProfile(), xmlPath);
+
+			AssertFilledProfile(ProfileController.Instance.GetProfile(xmlPath));
+			Assert.Equal(new ProfileVersion(1, 0, 0, 0), ProfileSerializer.Instance.GetProfileVersion(oldPath));
+			Profile old = ProfileController.Instance.GetProfile(oldPath);
+			ProfileAction callFold = new ProfileAction(ActionTypes.Call, ActionTypes.Fold, 25);
+			Assert.Equal(callFold, old.PreFlopRules.Items[5].RecommendedActions[PositionTypes.Button][PotStateTypes.Raised]);
+			Assert.Equal(callFold, old.FlopRules.Items[5].RecommendedActions[PositionTypes.First][PotStateTypes.Raised]);
+			Assert.Equal(new ProfileAction(), old.FlopRules.Items[5].RecommendedActions[PositionTypes.Last][PotStateTypes.Raised]);
+			Assert.Equal(HandGroupsProvider.Instance.RiverHandGroups.Items.Count, old.RiverRules.Items.Count);
+			Assert.Equal("plays tight", old.PlayerNotes.Text);
+			Assert.Equal(10, old.Bluffing.BluffingItems[BluffingTypes.FlopBlindSmallPair].GetStyle("Default"));
+			Assert.Equal(5, old.Bluffing.BettingItems[BettingAgainTypes.FlopTurn].Bet);
+			Assert.Equal(1, old.Bluffing.BettingItems[BettingAgainTypes.FlopTurn].MaxOpponents);
+			Assert.Equal(4, old.Bluffing.MaxPlayers);
+			Assert.True(old.Bluffing.IsCheckOdds);
+			Assert.Equal(17, old.CheckRaise.Items[RoundTypes.Turn].Items[HandTypes.Set].Number);
+			Assert.Equal(59, old.SlowPlay.Items[HandTypes.TopPairNutKickerNoBoard].GetStyle("Default"));
+		}
+
+		[Fact]
+		public void OldFormatFileNotReadToItsExactEndIsRefused()
+		{
+			byte[] file = MakeOldFormatFile();
+			string path = Path.Combine(folder, "short.ppf");
+			File.WriteAllBytes(path, new ArraySegment<byte>(file, 0, file.Length - 1).ToArray());
+			Assert.Null(ProfileSerializer.Instance.Deserialize(path));
+			File.WriteAllBytes(path, new ArraySegment<byte>(file, 0, file.Length).Concat(new byte[1]).ToArray());
+			Assert.False(new ProfileSerializer1000().CanDeserialize(path));
+		}
+
+		[Fact]
+		public void NewProfileHasARuleForEveryHandGroup()
+		{
+			Profile profile = ProfileController.Instance.MakeNewProfile();
+			ActionRules[] rules = { profile.PreFlopRules, profile.FlopRules, profile.TurnRules, profile.RiverRules };
+			HandGroupsBase[] groups = { HandGroupsProvider.Instance.PreFlopHandGroups, HandGroupsProvider.Instance.FlopHandGroups,
+				HandGroupsProvider.Instance.TurnHandGroups, HandGroupsProvider.Instance.RiverHandGroups };
+			for (int round = 0; round < rules.Length; round++)
+			{
+				Assert.Equal(groups[round].Items.Count, rules[round].Items.Count);
+				for (int id = 0; id < groups[round].Items.Count; id++)
+					Assert.Equal(7, rules[round].Items[id].RecommendedActions.Count);
+			}
+			Assert.Equal(169, profile.PreFlopRules.Items.Count);
+		}
+
+		[Fact]
+		public void HandGroupExamplesAreRealCards()
+		{
+			HandGroupsBase[] groups = { HandGroupsProvider.Instance.FlopHandGroups, HandGroupsProvider.Instance.TurnHandGroups,
+				HandGroupsProvider.Instance.RiverHandGroups };
+			for (int round = 0; round < groups.Length; round++)
+			{
+				Assert.NotEmpty(groups[round].Items);
+				foreach (HandGroup group in groups[round].Items)
+				{
+					Assert.Equal(10 + 2 * round, group.Example.Length);
+					ArrayList cards = new ArrayList();
+					for (int i = 0; i < group.Example.Length; i += 2)
+					{
+						string text = new Card(Face.GetFace(group.Example[i]), Suit.GetSuit(group.Example[i + 1])).Text;
+						Assert.Equal(group.Example.Substring(i, 2), text);
+						Assert.DoesNotContain(text, cards.ToArray());
+						cards.Add(text);
+					}
+				}
+			}
+			PreFlopHandGroup suited = (PreFlopHandGroup)HandGroupsProvider.Instance.PreFlopHandGroups.Items[13];
+			Assert.Equal("AKs", suited.HandText);
+			Assert.Throws<ArgumentException>(delegate { Face.GetFace('1'); });
 		}
 
 		[Fact]
