@@ -592,6 +592,9 @@ namespace PokerUI
 
 			// Rows are cleared before columns, and the editor is hidden first so it is not left
 			// over a column that no longer exists.
+			// The grid is unbound while the table is rebuilt: Mono's DataGrid moves its current cell
+			// while rows are added, fails, and lets no cell be chosen after that.
+			settingsDataGrid.DataSource					= null;
 			settingsDataTable.Rows.Clear();
 			settingsDataTable.Columns.Clear();
 			settingsDataGrid.TableStyles["Settings"].GridColumnStyles.Clear();
@@ -628,6 +631,8 @@ namespace PokerUI
 
 				settingsDataTable.Rows.Add					( dummy_row );
 			}
+
+			settingsDataGrid.DataSource						= settingsDataTable;
 		}
 
 		private void ResetSettings ()
@@ -661,8 +666,9 @@ namespace PokerUI
 				autoLoadProfileSettings.TableTypeSettings	= (string) (tableTypesSettingsComboBox.SelectedItem);
 
 			// Columns are added in the order CheckTableTypes expects: "Undefined" first, then each
-			// table type. Nothing is added if no table types file is loaded.
-			if ( tableTypesSettings != null )
+			// table type. Nothing is added if no table types file is loaded, or if the change
+			// handler above already reset the columns (CheckTableTypes).
+			if ( tableTypesSettings != null && autoLoadProfileSettings.TableTypes.Length == 0 )
 			{
 				autoLoadProfileSettings.AddTableType		( UndefinedTableType );
 				TableType[] tableTypes						= tableTypesSettings.TableTypes;

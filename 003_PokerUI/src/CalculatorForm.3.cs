@@ -133,15 +133,15 @@ namespace PokerUI
             }
             for (int labelIndex = 0; labelIndex < opponentsWinPercentageValueLabels.Length; labelIndex++) 
             {
-                // Labels follow the same index / 2 rule as the card boxes.
-                if (labelIndex / 2 < opponentsCount) 
+                // One label per opponent.
+                if (labelIndex < opponentsCount) 
                     opponentsWinPercentageValueLabels[labelIndex].Visible = true;
                 else 
                     opponentsWinPercentageValueLabels[labelIndex].Visible = false;
             }
             for (int labelIndex = 0; labelIndex < opponentsTiePercentageValueLabels.Length; labelIndex++) 
             {
-                if (labelIndex / 2 < opponentsCount) 
+                if (labelIndex < opponentsCount) 
                     opponentsTiePercentageValueLabels[labelIndex].Visible = true;
                 else 
                     opponentsTiePercentageValueLabels[labelIndex].Visible = false;

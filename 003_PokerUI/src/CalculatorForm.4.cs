@@ -5,9 +5,6 @@ namespace PokerUI
  using System.Runtime.InteropServices;
  using System.Windows.Forms;
 
- using PokerStatisticsLibrary;
- using PokerStatisticsLibrary.Interop;
-
  public partial class CalculatorForm : System.Windows.Forms.Form
  {
   private void buttonCalculate_Click(object sender, System.EventArgs e)
@@ -54,21 +51,21 @@ namespace PokerUI
       ((Card)pictureBoxFlopCard1.Tag).Id,
       ((Card)pictureBoxFlopCard2.Tag).Id,
       ((Card)pictureBoxFlopCard3.Tag).Id,
-      out currentCombination,
-      out currentCombinationRank,
-      out turnCombination,
-      out turnCombinationRank,
-      out riverCombination,
-      out riverCombinationRank,
-      out opponentCurrentCombination,
-      out opponentCurrentCombinationRank,
-      out opponentTurnCombination,
-      out opponentTurnCombinationRank,
-      out opponentCombination,
-      out opponentCombinationRank,
-      out bestCombinationRank,
-      out turnProbabilities,
-      out riverProbabilities);
+      ref currentCombination,
+      ref currentCombinationRank,
+      ref turnCombination,
+      ref turnCombinationRank,
+      ref riverCombination,
+      ref riverCombinationRank,
+      ref opponentCurrentCombination,
+      ref opponentCurrentCombinationRank,
+      ref opponentTurnCombination,
+      ref opponentTurnCombinationRank,
+      ref opponentCombination,
+      ref opponentCombinationRank,
+      ref bestCombinationRank,
+      ref turnProbabilities,
+      ref riverProbabilities);
 
      Combination currentHand = new Combination(turnCombination);
 
@@ -138,16 +135,16 @@ namespace PokerUI
       ((Card)pictureBoxFlopCard2.Tag).Id,
       ((Card)pictureBoxFlopCard3.Tag).Id,
       ((Card)pictureBoxTurnCard.Tag).Id,
-      out currentCombination,
-      out currentCombinationRank,
-      out riverCombination,
-      out riverCombinationRank,
-      out opponentCurrentCombination,
-      out opponentCurrentCombinationRank,
-      out opponentCombination,
-      out opponentCombinationRank,
-      out bestCombinationRank,
-      out riverProbabilities);
+      ref currentCombination,
+      ref currentCombinationRank,
+      ref riverCombination,
+      ref riverCombinationRank,
+      ref opponentCurrentCombination,
+      ref opponentCurrentCombinationRank,
+      ref opponentCombination,
+      ref opponentCombinationRank,
+      ref bestCombinationRank,
+      ref riverProbabilities);
     }
 
     // Both the flop and the turn calls fill the river results shown here.
@@ -219,11 +216,11 @@ namespace PokerUI
      ((Card)pictureBoxFlopCard3.Tag).Id,
      ((Card)pictureBoxTurnCard.Tag).Id,
      ((Card)pictureBoxRiverCard.Tag).Id,
-     out currentCombination,
-     out currentCombinationRank,
-     out opponentCurrentCombination,
-     out opponentCurrentCombinationRank,
-     out bestCombinationRank);
+     ref currentCombination,
+     ref currentCombinationRank,
+     ref opponentCurrentCombination,
+     ref opponentCurrentCombinationRank,
+     ref bestCombinationRank);
    }
 
    // The current hand is shown on every street, including the river.
@@ -246,6 +243,54 @@ namespace PokerUI
    opponentsBestCurrentHandCard5PictureBox.Image = GetSmallCardFace(opponentCurrentHand2.Card5.Id);
    opponentsBestCurrentHandNameLabel.Text = opponentCurrentHand2.TypeName;
    opponentsBestCurrentHandRankValueLabel.Text = opponentCurrentCombinationRank.ToString();
+  }
+
+  /// <summary>
+  /// Starts a drag: the card control takes the picked box's place and face, the box shows the
+  /// given back, and the control takes the capture, so that its MouseMove, MouseUp and
+  /// CaptureChanged handlers carry the card on.
+  /// </summary>
+  private void StartCardDrag(PictureBox pictureBox, Image back, MouseEventArgs e)
+  {
+   capturePoint = new Point(e.X, e.Y);
+   cardControl.CardImage = pictureBox.Image;
+   cardControl.PictureBox.Size = pictureBox.Size;
+   cardControl.ShowControl(pictureBox.RectangleToScreen(pictureBox.ClientRectangle));
+   pictureBox.Image = back;
+   cardControl.Cursor = moveHandCursor;
+   cardControl.Capture = true;
+  }
+
+  private void cardPictureBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+  {
+   // The right button is left to the slot's context menu.
+   if (e.Button == MouseButtons.Left && ((PictureBox)sender).Tag != null)
+   {
+    moveCardId = -1;
+    sourcePictureBox = (PictureBox)sender;
+    StartCardDrag(sourcePictureBox, GetCardDeck(), e);
+   }
+  }
+
+  private void smallCardPictureBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+  {
+   int cardId = Convert.ToInt32(((PictureBox)sender).Tag);
+   if (e.Button == MouseButtons.Left && !IsCardUsed(cardId))
+   {
+    moveCardId = cardId;
+    sourcePictureBox = null;
+    StartCardDrag((PictureBox)sender, GetSmallCardDeck(), e);
+   }
+  }
+
+  private void opponentCardPictureBox_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+  {
+   if (e.Button == MouseButtons.Left && ((PictureBox)sender).Tag != null)
+   {
+    moveCardId = -1;
+    sourcePictureBox = (PictureBox)sender;
+    StartCardDrag(sourcePictureBox, GetSmallCardDeck(), e);
+   }
   }
 
   private void smallCardPictureBox_MouseEnter(object sender, System.EventArgs e)
@@ -378,12 +423,16 @@ namespace PokerUI
 
   private void cardControl_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
   {
+   // Under X11 a move can still arrive after the drop, with no card in hand.
+   if (moveCardId == -1 && sourcePictureBox == null)
+    return;
    // Keeps the dragged card under the cursor, offset by capturePoint, the grab offset within the
-   // card.
-   cardControl.DesktopBounds = cardControl.RectangleToScreen(
-    new Rectangle(
-    new Point(e.X-capturePoint.X,e.Y-capturePoint.Y),
-    cardControl.Size));
+   // card. The cursor is read from the screen: under X11 e can still be relative to where the
+   // moving card was.
+   Point mousePosition = Control.MousePosition;
+   cardControl.DesktopBounds = new Rectangle(
+    new Point(mousePosition.X-capturePoint.X,mousePosition.Y-capturePoint.Y),
+    cardControl.Size);
 
    Control newControl = this;
 
@@ -391,9 +440,7 @@ namespace PokerUI
    // each container's client coordinates, because GetChildAtPoint expects them.
    while (true)
    {
-    Point p = new Point(e.X, e.Y);
-    p = cardControl.PointToScreen(p);
-    p = newControl.PointToClient(p);
+    Point p = newControl.PointToClient(mousePosition);
     Control childControl = newControl.GetChildAtPoint(p);
     if (childControl == null || childControl == this)
      break;

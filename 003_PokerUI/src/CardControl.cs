@@ -10,8 +10,6 @@ namespace PokerUI
 	// NOTE: Show an always on top window with a card image
 	// NOTE: Acivate event handler when this window ALWAYS get lost its capture
 
-	public delegate void CaptureChangedHandler(object sender, CaptureChangedEventArgs e);
-
 	/// <summary>
 	/// Summary description for CardControl.
 	/// </summary>
@@ -124,7 +122,7 @@ namespace PokerUI
 				createParams.Width = 0;
 				createParams.Height = 0;
 
-				createParams.Caption = null;
+				createParams.Caption = "";
 
 				// The popup style gives no caption or border. The tool-window flag keeps it off
 				// the taskbar, and topmost keeps it above other windows.

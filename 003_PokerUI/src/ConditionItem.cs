@@ -1,3 +1,5 @@
+using PokerProfile.Data.TableTypes;
+
 namespace PokerUI
 {
 	/// <summary>

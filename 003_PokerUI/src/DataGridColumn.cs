@@ -14,8 +14,8 @@ namespace PokerUI
 	/// </summary>
 	public class DataGridColumn : System.Windows.Forms.DataGridColumnStyle
 	{
-		const string ActionsPath = @"Images\Actions";
-		const string PlayerTypesPath = @"Images\PlayerTypes";
+		const string ActionsPath = @"Images/Actions";
+		const string PlayerTypesPath = @"Images/PlayerTypes";
 
 
 		/// <summary>

@@ -615,6 +615,50 @@ namespace PokerUI
 			}
 		}
 
+		/// <summary>
+		/// Starts a drag: the card control takes the picked box's place and face, the box shows
+		/// the card back, and the control takes the capture, so that its MouseMove, MouseUp and
+		/// CaptureChanged handlers carry the card on.
+		/// </summary>
+		private void StartCardDrag(PictureBox pictureBox, MouseEventArgs e)
+		{
+			capturePoint = new Point(e.X, e.Y);
+			cardControl.CardImage = pictureBox.Image;
+			cardControl.PictureBox.Size = pictureBox.Size;
+			cardControl.ShowControl(pictureBox.RectangleToScreen(pictureBox.ClientRectangle));
+			pictureBox.Image = GetSmallCardDeck();
+			cardControl.Cursor = moveHandCursor;
+			cardControl.Capture = true;
+		}
+
+		private void cardPictureBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			// The right button is left to the box's context menu. Table and opponent boxes both
+			// hold a Card in their Tag.
+			if (e.Button == MouseButtons.Left && ((PictureBox)sender).Tag != null)
+			{
+				moveCardId = -1;
+				sourcePictureBox = (PictureBox)sender;
+				StartCardDrag(sourcePictureBox, e);
+			}
+		}
+
+		private void smallCardPictureBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			int cardId = Convert.ToInt32(((PictureBox)sender).Tag);
+			if (e.Button == MouseButtons.Left && !IsCardUsed(cardId))
+			{
+				moveCardId = cardId;
+				sourcePictureBox = null;
+				StartCardDrag((PictureBox)sender, e);
+			}
+		}
+
+		private void opponentCardPictureBox_MouseDown(object sender, MouseEventArgs e)
+		{
+			cardPictureBox_MouseDown(sender, e);
+		}
+
 		private void smallCardPictureBox_MouseEnter(object sender, System.EventArgs e)
 		{
 			// A grid box's Tag holds its card Id.

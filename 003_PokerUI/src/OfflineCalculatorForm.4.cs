@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using ElneFen;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using System.IO;
@@ -42,10 +41,17 @@ namespace PokerUI
 		/// </summary>
 		private void cardControl_MouseMove(object sender, MouseEventArgs e)
 		{
+			// Under X11 a move can still arrive after the drop, with no card in hand.
+			if (moveCardId == -1 && sourcePictureBox == null)
+			{
+				return;
+			}
 			// Subtracting capturePoint keeps the card at the same offset from the cursor as where
-			// it was grabbed.
-			cardControl.DesktopBounds = cardControl.RectangleToScreen(new Rectangle(new Point(e.X - this.capturePoint.X, 
-				e.Y - this.capturePoint.Y), cardControl.Size));
+			// it was grabbed. The cursor is read from the screen: under X11 e can still be relative
+			// to where the moving card was.
+			Point mousePosition = Control.MousePosition;
+			cardControl.DesktopBounds = new Rectangle(new Point(mousePosition.X - this.capturePoint.X, 
+				mousePosition.Y - this.capturePoint.Y), cardControl.Size);
 			
 			Control c = this;			
 			// GetChildAtPoint only looks at direct children, so this walks down to the deepest
@@ -53,8 +59,7 @@ namespace PokerUI
 			// coordinates.
 			while (true)
 			{
-				Point point = cardControl.PointToScreen(new Point(e.X, e.Y));
-				point = c.PointToClient(point);
+				Point point = c.PointToClient(mousePosition);
 				Control childAtPoint = c.GetChildAtPoint(point);
 				if (childAtPoint == null || childAtPoint == this)
 				{

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using AxSHDocVw;
 
-using PokerLibrary;
-using PokerTables.TableInformation;
 using PokerProfile;
 
 namespace PokerUI
@@ -12,7 +10,7 @@ namespace PokerUI
 	public partial class OfflineCalculatorForm : System.Windows.Forms.Form
 	{
 		//Path to the small cards faces
-		private const string SmallCardsFacesPath = @"Images\CardsFaces";
+		private const string SmallCardsFacesPath = @"Images/CardsFaces";
 
 		//Path to background image
 		private const string BackgroundFilePath = @"Images\calculatorbg.png";
@@ -309,6 +307,58 @@ namespace PokerUI
 		/// conversion to an integer type.
 		/// </summary>
 		private System.Windows.Forms.NumericUpDown handsCountNumericUpDown;
+
+		/// <summary>
+		/// Builds the controls, then what the handlers read: the boxes and menu items by card id
+		/// (spades, clubs, diamonds, hearts, each two to ace), the opponents' boxes and labels by
+		/// seat, the dragged card, the cursors and the simulation's callback.
+		/// </summary>
+		public OfflineCalculatorForm()
+		{
+			InitializeComponent();
+
+			smallCardsFaces = new Image[52];
+			cardsPictureBoxes = new PictureBox[] {
+				card1PictureBox, card2PictureBox, card3PictureBox, card4PictureBox, card5PictureBox, card6PictureBox, card7PictureBox, card8PictureBox, card9PictureBox, card10PictureBox, card11PictureBox, card12PictureBox, card13PictureBox,
+				card14PictureBox, card15PictureBox, card16PictureBox, card17PictureBox, card18PictureBox, card19PictureBox, card20PictureBox, card21PictureBox, card22PictureBox, card23PictureBox, card24PictureBox, card25PictureBox, card26PictureBox,
+				card27PictureBox, card28PictureBox, card29PictureBox, card30PictureBox, card31PictureBox, card32PictureBox, card33PictureBox, card34PictureBox, card35PictureBox, card36PictureBox, card37PictureBox, card38PictureBox, card39PictureBox,
+				card40PictureBox, card41PictureBox, card42PictureBox, card43PictureBox, card44PictureBox, card45PictureBox, card46PictureBox, card47PictureBox, card48PictureBox, card49PictureBox, card50PictureBox, card51PictureBox, card52PictureBox};
+			opponentsCardsPictureBoxes = new PictureBox[] {
+				opponent1Card1PictureBox, opponent1Card2PictureBox, opponent2Card1PictureBox, opponent2Card2PictureBox, opponent3Card1PictureBox, opponent3Card2PictureBox,
+				opponent4Card1PictureBox, opponent4Card2PictureBox, opponent5Card1PictureBox, opponent5Card2PictureBox, opponent6Card1PictureBox, opponent6Card2PictureBox,
+				opponent7Card1PictureBox, opponent7Card2PictureBox, opponent8Card1PictureBox, opponent8Card2PictureBox, opponent9Card1PictureBox, opponent9Card2PictureBox};
+			allCardsPictureBoxes = new PictureBox[7 + cardsPictureBoxes.Length + opponentsCardsPictureBoxes.Length];
+			new PictureBox[] {pictureBoxPreflopCard1, pictureBoxPreflopCard2, pictureBoxFlopCard1, pictureBoxFlopCard2,
+				pictureBoxFlopCard3, pictureBoxTurnCard, pictureBoxRiverCard}.CopyTo(allCardsPictureBoxes, 0);
+			cardsPictureBoxes.CopyTo(allCardsPictureBoxes, 7);
+			opponentsCardsPictureBoxes.CopyTo(allCardsPictureBoxes, 7 + cardsPictureBoxes.Length);
+			cardsMenuItems = new MenuItem[] {
+				menuItemSpadesTwo, menuItemSpadesThree, menuItemSpadesFour, menuItemSpadesFive, menuItemSpadesSix, menuItemSpadesSeven, menuItemSpadesEight, menuItemSpadesNine, menuItemSpadesTen, menuItemSpadesJack, menuItemSpadesQueens, menuItemSpadesKing, menuItemSpadesAce,
+				menuItemClubsTwo, menuItemClubsThree, menuItemClubsFour, menuItemClubsFive, menuItemClubsSix, menuItemClubsSeven, menuItemClubsEight, menuItemClubsNine, menuItemClubsTen, menuItemClubsJack, menuItemClubsQueens, menuItemClubsKing, menuItemClubsAce,
+				menuItemDiamondsTwo, menuItemDiamondsThree, menuItemDiamondsFour, menuItemDiamondsFive, menuItemDiamondsSix, menuItemDiamondsSeven, menuItemDiamondsEight, menuItemDiamondsNine, menuItemDiamondsTen, menuItemDiamondsJack, menuItemDiamondsQueen, menuItemDiamondsKing, menuItemDiamondsAce,
+				menuItemHeartsTwo, menuItemHeartsThree, menuItemHeartsFour, menuItemHeartsFive, menuItemHeartsSix, menuItemHeartsSeven, menuItemHeartsEight, menuItemHeartsNine, menuItemHeartsTen, menuItemHeartsJack, menuItemHeartsQueens, menuItemHeartsKing, menuItemHeartsAce};
+			opponentsWinPercentageValueLabels = new TransparentLabel[] {
+				opponent1WinPercentageValueLabel, opponent2WinPercentageValueLabel, opponent3WinPercentageValueLabel, opponent4WinPercentageValueLabel, opponent5WinPercentageValueLabel,
+				opponent6WinPercentageValueLabel, opponent7WinPercentageValueLabel, opponent8WinPercentageValueLabel, opponent9WinPercentageValueLabel};
+			opponentsTiePercentageValueLabels = new TransparentLabel[] {
+				opponent1TiePercentageValueLabel, opponent2TiePercentageValueLabel, opponent3TiePercentageValueLabel, opponent4TiePercentageValueLabel, opponent5TiePercentageValueLabel,
+				opponent6TiePercentageValueLabel, opponent7TiePercentageValueLabel, opponent8TiePercentageValueLabel, opponent9TiePercentageValueLabel};
+			opponentsWinPercentageLabels = new TransparentLabel[] {
+				opponent1WinPercentageLabel, opponent2WinPercentageLabel, opponent3WinPercentageLabel, opponent4WinPercentageLabel, opponent5WinPercentageLabel,
+				opponent6WinPercentageLabel, opponent7WinPercentageLabel, opponent8WinPercentageLabel, opponent9WinPercentageLabel};
+			opponentsTiePercentageLabels = new TransparentLabel[] {
+				opponent1TiePercentageLabel, opponent2TiePercentageLabel, opponent3TiePercentageLabel, opponent4TiePercentageLabel, opponent5TiePercentageLabel,
+				opponent6TiePercentageLabel, opponent7TiePercentageLabel, opponent8TiePercentageLabel, opponent9TiePercentageLabel};
+
+			handCursor = LoadCursor("hand.cur");
+			moveHandCursor = LoadCursor("movehand.cur");
+			cardControl = new CardControl();
+			cardControl.CaptureChanged += new CaptureChangedHandler(cardControl_CaptureChanged);
+			cardControl.MouseUp += new MouseEventHandler(cardControl_MouseUp);
+			cardControl.MouseMove += new MouseEventHandler(cardControl_MouseMove);
+			moveCardId = -1;
+			notifyCallback = new NotifyCallback(NotifyCallback);
+		}
 
 		/// <summary>
 		/// Clean up any resources being used.

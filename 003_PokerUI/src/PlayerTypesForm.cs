@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using System.Data;
 using System.Xml.Serialization; 
 using System.IO;
+using PokerProfile.Data.TableTypes;
+using Rule = PokerProfile.Data.TableTypes.Rule;
 
 
 namespace PokerUI
@@ -969,8 +971,8 @@ namespace PokerUI
 					if (ref0.Condition == ConditionType.Between)
 					{
 						rule.Value2 = ref0.Value2;
-						rulesListView.SelectedItems[0].SubItems[3].Text = ref0.Value2.ToString();
 					}
+					rulesListView.SelectedItems[0].SubItems[3].Text = ref0.Condition == ConditionType.Between ? ref0.Value2.ToString() : "";
 
 					rule.Variable = ref0.StatisticsVariable.Variable;
 

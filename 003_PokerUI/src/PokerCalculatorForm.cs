@@ -16,8 +16,8 @@ namespace PokerUI
 		/// </summary>
 		private const int WM_SETPOKERCLIENTID = 0x0561;
 		private const int WM_CLOSEPOKERCALCULATOR = 0x0562;
-		private const string CardsFacesPath = @"Images\CardsFaces";
-		private const string RecommendedActionsPath = @"Images\RecommendedActions";
+		private const string CardsFacesPath = @"Images/CardsFaces";
+		private const string RecommendedActionsPath = @"Images/RecommendedActions";
 		private const string DialogIcon = "PokerUI.ico";
 		#endregion
 		#region Image caches

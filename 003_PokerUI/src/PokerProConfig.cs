@@ -92,6 +92,7 @@ namespace PokerUI
 		{
 			string pathToFile = Path.Combine(Path.GetDirectoryName(
 				Application.LocalUserAppDataPath), FileName);
+			Directory.CreateDirectory(Path.GetDirectoryName(pathToFile));
 
 			using (Stream fs = new FileStream(pathToFile, FileMode.Create))
 			{

@@ -191,7 +191,7 @@ namespace PokerUI
 					for (int i =0; i < turnCombinationsInfo.Length; i++)
 					{
 						turnCombinationsInfo[i] = (COMBINATION_INFO)Marshal.PtrToStructure(pItemCombinationsInfo, typeof(COMBINATION_INFO));
-						pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt32() + intSize);
+						pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt64() + intSize);
 					}
 
 					riverCombinationsInfo = new COMBINATION_INFO [9];
@@ -199,7 +199,7 @@ namespace PokerUI
 					for (int i =0; i < riverCombinationsInfo.Length; i++)
 					{
 						riverCombinationsInfo[i] = (COMBINATION_INFO)Marshal.PtrToStructure(pItemCombinationsInfo, typeof(COMBINATION_INFO));
-						pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt32() + intSize);
+						pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt64() + intSize);
 					}
 
 					// Frees only after both arrays are copied, river first, inside its own
@@ -233,7 +233,7 @@ namespace PokerUI
 				for (int i =0; i < riverCombinationsInfo.Length; i++)
 				{
 					riverCombinationsInfo[i] = (COMBINATION_INFO)Marshal.PtrToStructure(pItemCombinationsInfo, typeof(COMBINATION_INFO));
-					pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt32() + intSize);
+					pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt64() + intSize);
 				}
 
 				Marshal.FreeCoTaskMem(pRiverCombinationsInfo);

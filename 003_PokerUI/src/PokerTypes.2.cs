@@ -10,21 +10,10 @@ namespace PokerUI
 		Expression				= 2
 	}
 
-	public enum ConditionType
-	{
-		Null								= 0,
-		Equal								= 1,
-		NotEqual							= 2,
-		Less								= 3,
-		Greater								= 4,
-		LessOrEqual							= 5,
-		GreaterOrEqual						= 6,
-		Between								= 7
-	}
-
 	public enum Advice
 	{
 		Null						= 0,
+		None						= Null,
 		Fold						= 1,
 		Check						= 2,
 		Call						= 3,

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using PokerProfile.Data.TableTypes;
 
 namespace PokerUI
 {
@@ -16,7 +17,7 @@ namespace PokerUI
 		private Rule[] rules;
 		private StatisticsVariable[] statisticsVariables;
 		private StatisticsVariable statisticsVariable;
-		private PokerUI.ConditionType condition = PokerUI.ConditionType.Null;
+		private ConditionType condition = ConditionType.Null;
 		private double value1 = 0;
 		private double value2 = 0;
 		private System.Windows.Forms.Label parameterLabel;
@@ -199,7 +200,7 @@ namespace PokerUI
 
 			// Spara undan alla värden ifall användaren ändrat dem.
 			statisticsVariable = (StatisticsVariable)parametersComboBox.SelectedItem;
-			condition = (PokerUI.ConditionType)conditionsComboBox.SelectedValue;
+			condition = (ConditionType)conditionsComboBox.SelectedValue;
 			value1 = Convert.ToDouble(firstValueNumericUpDown.Value);
 			// Value2 is saved even when the second box is disabled. Callers get it for every
 			// condition, not only Between.
@@ -291,7 +292,7 @@ namespace PokerUI
 		private void conditionsComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// Only Between uses a second value.
-			if ((PokerUI.ConditionType)conditionsComboBox.SelectedValue == ConditionType.Between)
+			if ((ConditionType)conditionsComboBox.SelectedValue == ConditionType.Between)
 				secondValueNumericUpDown.Enabled = true;
 			else
 				secondValueNumericUpDown.Enabled = false;
@@ -313,7 +314,7 @@ namespace PokerUI
 		}
 
 		[Browsable(false)]
-		public PokerUI.ConditionType Condition
+		public ConditionType Condition
 		{
 			get {return condition;}
 			set {condition = value;}

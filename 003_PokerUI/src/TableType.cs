@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Xml.Serialization;
+using PokerProfile.Data.TableTypes;
 
 namespace PokerUI
 {

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
+using PokerProfile.Data.TableTypes;
 
 namespace PokerUI
 {
@@ -935,8 +936,8 @@ namespace PokerUI
 					if(dlg.Condition==ConditionType.Between)
 					{
 						r.Value2 = dlg.Value2;
-						rulesListView.SelectedItems[0].SubItems[3].Text=dlg.Value2.ToString();
 					}
+					rulesListView.SelectedItems[0].SubItems[3].Text = dlg.Condition == ConditionType.Between ? dlg.Value2.ToString() : "";
 					r.Variable = dlg.StatisticsVariable.Variable;
                     updateUIState(true);
                 }

@@ -98,11 +98,11 @@ namespace PokerProfileBuilder.Config
     }
 
     /// <summary>
-    /// Lets XmlSerializer rebuild the list through Push; a non-string item is pushed as null.
+    /// Lets XmlSerializer rebuild the list in its saved order; a non-string item is added as null.
     /// </summary>
     public void Add(object obj)
     {
-      this.Push(obj as string);
+      this.arRecentFiles.Add(obj as string);
     }
 
     #endregion

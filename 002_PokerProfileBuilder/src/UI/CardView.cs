@@ -31,9 +31,9 @@ namespace PokerProfileBuilder.UI
         
 		/// <summary>
 		/// Path.GetDirectoryName returns the directory without a trailing separator, so this part
-		/// needs its leading backslash.
+		/// needs its leading separator.
 		/// </summary>
-		private static string pathImages = "\\Images\\Cards\\";
+		private static string pathImages = "/Images/Cards/";
         private PokerProfile.Data.Cards.Card card = null;
         private PictureType pictureType = CardView.PictureType.None;
         private System.Windows.Forms.PictureBox pictureBox1;
@@ -92,9 +92,9 @@ namespace PokerProfileBuilder.UI
         #region methods
         
         /// <summary>
-        /// Builds the path &lt;assembly directory&gt;\Images\Cards\&lt;card.Text&gt;&lt;suffix&gt;
+        /// Builds the path &lt;assembly directory&gt;/Images/Cards/&lt;card.Text&gt;&lt;suffix&gt;
         /// and shows it. It does nothing while card is null or the type is None. For example, a
-        /// Small card gives "...\Images\Cards\" + card.Text + "_small.bmp".
+        /// Small card gives ".../Images/Cards/" + card.Text + "_small.bmp".
         /// </summary>
         private void LoadImage()
         {

@@ -95,7 +95,9 @@ namespace PokerProfileBuilder.UI
 			
 			if(Config.UserConfig.Instance.IsFourColorDeck)
 			{
-				menuItemSettingsFourColorDeck.Checked=true;
+				// InitializeComponent set the views back to two colours after they read the
+				// setting, so the menu handler ticks the menu and switches the views again.
+				menuItemSettingsFourColorDeck_Click(this, EventArgs.Empty);
 			}
 			
 			StatusBox.StatusBoxController.Instance.Complete();
@@ -627,6 +629,7 @@ namespace PokerProfileBuilder.UI
 				CurrentFilePath=saveFileDialog.FileName;
 				PokerProfile.ProfileController.Instance.SaveProfile(Profile, CurrentFilePath);
 				IsProfileModified=false;
+				UpdateRecentFilesMenu();
 			}
 		}
 

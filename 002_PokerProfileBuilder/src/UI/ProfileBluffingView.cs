@@ -531,6 +531,7 @@ namespace PokerProfileBuilder.UI
                 this.bluffingConditionGrid.Name = "bluffingConditionGrid";
                 this.bluffingConditionGrid.Size = sizeBluffingGrid;
                 this.bluffingConditionGrid.TabIndex = 2;
+                this.bluffingConditionGrid.GridDataModified += new System.EventHandler(this.bluffingConditionGrid_GridDataModified);
                 this.Controls.Add(this.bluffingConditionGrid);
                 // Items are assigned only after the grid has been added to Controls, the same
                 // order as in InitializeComponent, where BluffingItems starts null.

@@ -243,7 +243,7 @@ namespace PokerProfileBuilder.UI
 
 			cardView1.Card = new Card(Face.GetFace(handGroup.FirstFace), Suit.Diamonds);
 			cardView2.Card = new Card(Face.GetFace(handGroup.SecondFace), 
-				(handGroup.Type == PreFlopHandGroup.GroupType.Pair ? Suit.Diamonds : Suit.Spades)
+				(handGroup.Type == PreFlopHandGroup.GroupType.Suited ? Suit.Diamonds : Suit.Spades)
 				);
 				
 			// With no rules loaded, the action grid keeps showing the previous rule.

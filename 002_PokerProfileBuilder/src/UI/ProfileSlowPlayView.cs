@@ -162,6 +162,7 @@ namespace PokerProfileBuilder.UI
         this.profileSlowPlayGrid.PlayingStyles = null;
         this.profileSlowPlayGrid.Size = controlSize;
         this.profileSlowPlayGrid.TabIndex = 0;
+        this.profileSlowPlayGrid.GridDataModified += new System.EventHandler(this.profileSlowPlayGrid_GridDataModified);
         
         this.Controls.Add(this.profileSlowPlayGrid);
 
