@@ -8,10 +8,7 @@ using PokerProfile.Data;
 using PokerProfile.Data.TableTypes;
 using PokerProfileBuilder.UI;
 using Xunit;
-
-// The editor's tests share the table-type settings folder and the factory's current settings
-// with the library's, and drive forms: they run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -45,24 +42,6 @@ namespace Tests
 			Directory.SetLastWriteTimeUtc(TableTypesSettingsFactory.Instance.TableTypeSettingsPath, DateTime.UtcNow.AddSeconds(2));
 			TableTypesSettingsFactory.Instance.CurrentTableTypeSettingsName = "Default";
 			Directory.Delete(folder, true);
-		}
-
-		private static object Get(object obj, string name)
-		{
-			for (Type type = obj.GetType(); ; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (field != null)
-					return field.GetValue(obj);
-				PropertyInfo property = type.GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (property != null)
-					return property.GetValue(obj, null);
-			}
-		}
-
-		private static void Call(object obj, string name, params object[] args)
-		{
-			obj.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, args);
 		}
 
 		private DataGrid Grid(string view, string grid)

@@ -8,6 +8,7 @@ using PokerProfileBuilder.Config;
 using PokerProfileBuilder.UI;
 using Xunit;
 using ProfileAction = PokerProfile.Data.Action;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -41,19 +42,6 @@ namespace Tests
 		}
 
 		#region Helpers
-		private static object Get(object obj, string name)
-		{
-			for (Type type = obj.GetType(); ; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (field != null)
-					return field.GetValue(obj);
-				PropertyInfo property = type.GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (property != null)
-					return property.GetValue(obj, null);
-			}
-		}
-
 		/// <summary>
 		/// Calls a menu item's Click handler of the form.
 		/// </summary>

@@ -2,67 +2,42 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using PokerUI;
 using Xunit;
 using ConditionType = PokerProfile.Data.TableTypes.ConditionType;
 using Rule = PokerProfile.Data.TableTypes.Rule;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
 	/// <summary>
 	/// The dialogs that the example host opens: the table types and player types editors with the
 	/// rule editor, the auto-load profile settings and the table settings. The dialogs read their
-	/// data beside the host's exe, so while a test runs the process takes the example host's path
-	/// as its own; the files edited are copies in a temporary folder.
+	/// data beside the exe (the test runner runs from bin/); the files edited are copies in a
+	/// temporary folder.
 	/// </summary>
 	public class PokerUIDialogTests : IDisposable
 	{
 		private static string bin = Path.GetDirectoryName(typeof(TableTypesForm).Assembly.Location);
 		private string folder = Path.Combine(Path.GetTempPath(), "pokeruidialogtests-" + Guid.NewGuid().ToString("N"));
-		private string[] args = Environment.GetCommandLineArgs();
 		private ArrayList timers = new ArrayList();
 		private ArrayList messages = new ArrayList();
-
-		[DllImport("__Internal")] private static extern int mono_runtime_set_main_args(int argc, string[] argv);
 
 		public PokerUIDialogTests()
 		{
 			Directory.CreateDirectory(folder);
-			string[] host = (string[])args.Clone();
-			host[0] = typeof(PokerUIHost.Program).Assembly.Location;
-			mono_runtime_set_main_args(host.Length, host);
 		}
 
 		public void Dispose()
 		{
 			foreach (Timer timer in timers)
 				timer.Stop();
-			mono_runtime_set_main_args(args.Length, args);
 			Directory.Delete(folder, true);
 		}
 
 		#region Helpers
-		private static object Get(object obj, string name)
-		{
-			for (Type type = obj.GetType(); ; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-				if (field != null)
-					return field.GetValue(obj);
-			}
-		}
-
-		private static void Call(object obj, string handler)
-		{
-			Type type = obj.GetType();
-			while (type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) == null)
-				type = type.BaseType;
-			type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Invoke(obj, new object[] { obj, EventArgs.Empty });
-		}
-
 		/// <summary>
 		/// Answers the modal dialogs that the next handler shows, in order: steps are pairs of the
 		/// dialog's class name and what to do with it. Each step has its own timer, since a timer

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using PokerProfile;
@@ -19,6 +18,7 @@ using PositionTypes = PokerProfile.Data.PositionTypes;
 using PotStateTypes = PokerProfile.Data.PotStateTypes;
 using ProfileVersion = PokerProfile.Data.ProfileVersion;
 using RoundTypes = PokerProfile.Data.RoundTypes;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -41,50 +41,13 @@ namespace Tests
 		}
 
 		#region Helpers
-		private static object Get(object obj, string name)
-		{
-			return obj.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
-		}
-
-		private static void Call(object obj, string name)
-		{
-			obj.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, new object[] { obj, EventArgs.Empty });
-		}
-
-		[DllImport("libc")] private static extern int dup(int fd);
-		[DllImport("libc")] private static extern int dup2(int fd, int fd2);
-		[DllImport("libc")] private static extern int close(int fd);
 
 		/// <summary>
-		/// What the form sends to the host window while action runs: the stand-in of SendMessageW
-		/// prints each message on stderr.
-		/// </summary>
-		private string HostMessages(ThreadStart action)
-		{
-			string file = Path.Combine(folder, "stderr.txt");
-			int saved = dup(2);
-			using (FileStream fs = new FileStream(file, FileMode.Create))
-			{
-				dup2(fs.SafeFileHandle.DangerousGetHandle().ToInt32(), 2);
-				try { action(); }
-				finally { dup2(saved, 2); close(saved); }
-			}
-			return File.ReadAllText(file);
-		}
-
-		/// <summary>
-		/// The mini view shown as the host shows it. Its pictures are found beside the host's exe,
-		/// which here is the test runner's, so its picture caches are filled first.
+		/// The mini view shown as the host shows it.
 		/// </summary>
 		private static PokerCalculatorForm NewMiniView()
 		{
 			PokerCalculatorForm form = new PokerCalculatorForm();
-			Image[][] caches = new Image[][] { (Image[])Get(form, "cardsFaces"), (Image[])Get(form, "advices"),
-				(Image[])typeof(PokerUI.DataGridColumn).GetField("playerActions", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null) };
-			foreach (Image[] cache in caches)
-				for (int i = 0; i < cache.Length; i++)
-					cache[i] = new Bitmap(1, 1);
-			form.GetType().GetField("cardDeck", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new Bitmap(1, 1));
 			form.Show();
 			return form;
 		}
@@ -130,7 +93,8 @@ namespace Tests
 			ListViewItem stat = ((ListView)Get(form, "combinationsStatisticsListView")).Items[0];
 			Assert.Equal("Flush 4.50 21.20 to 1", stat.Text + " " + stat.SubItems[1].Text + " " + stat.SubItems[2].Text);
 
-			string sent = HostMessages(delegate
+			// The stand-in of SendMessageW prints each message the form sends to the host window.
+			string sent = Stderr(delegate
 			{
 				((Button)Get(form, "startStopCaptureButton")).PerformClick();
 				((ComboBox)Get(form, "pokerClientsComboBox")).SelectedIndex = 1;
