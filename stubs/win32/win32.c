@@ -19,9 +19,7 @@
  * The path functions' results: the C# callers (Shlwapi32.cs) read the output buffer with
  * Marshal.PtrToStringAuto, which on Mono under Linux reads a 1-byte (UTF-8) string, not
  * UTF-16. So the results are written in UTF-8 (at most MAX_PATH * 2 bytes with the NUL,
- * which is what the callers allocate room for). Building with -DWIN32STUB_UTF16_RESULTS
- * writes them in UTF-16 (at most MAX_PATH characters), as Windows does, for callers that
- * read them with Marshal.PtrToStringUni.
+ * which is what the callers allocate room for).
  *
  * Build: gcc -O2 -shared -fPIC -o libwin32stub.so win32.c
  */
@@ -302,21 +300,13 @@ EXPORT intptr_t ShellExecuteW(intptr_t hwnd, const wch *lpOperation, const wch *
 /* Clears a result buffer. */
 static void clear_result(void *dst)
 {
-#ifdef WIN32STUB_UTF16_RESULTS
-	((wch *)dst)[0] = 0;
-#else
 	((char *)dst)[0] = 0;
-#endif
 }
 
 /* Copies a finished (NUL-terminated, < MAX_PATH characters) result into the caller's buffer.
  * Returns 0 (and leaves it empty) when it does not fit. */
 static int emit_result(void *dst, const wch *src)
 {
-#ifdef WIN32STUB_UTF16_RESULTS
-	memcpy(dst, src, (wlen(src) + 1) * sizeof(wch));
-	return 1;
-#else
 	char *utf8 = to_utf8(src);
 	size_t n;
 	if (!utf8) {
@@ -332,7 +322,6 @@ static int emit_result(void *dst, const wch *src)
 	memcpy(dst, utf8, n + 1);
 	free(utf8);
 	return 1;
-#endif
 }
 
 /*
