@@ -298,15 +298,17 @@ namespace Tests
 			UserConfig.Instance.LastFileOpened = "b.ppf";
 			UserConfig.Instance.LastFileOpened = "c.ppf";
 			UserConfig.Instance.LastFileOpened = "a.ppf";
+			UserConfig.Instance.LastFileOpened = "d.ppf";
+			UserConfig.Instance.LastFileOpened = "e.ppf";
 			UserConfig.Instance.Save();
 
 			NextStart();
 
-			Assert.Equal("a.ppf", UserConfig.Instance.LastFileOpened);
+			Assert.Equal("e.ppf", UserConfig.Instance.LastFileOpened);
 			string order = "";
 			foreach (string path in UserConfig.Instance.RecentFiles)
 				order += path + ";";
-			Assert.Equal("a.ppf;c.ppf;b.ppf;", order);
+			Assert.Equal("e.ppf;d.ppf;a.ppf;c.ppf;", order);
 		}
 
 		[Fact]
@@ -342,6 +344,13 @@ namespace Tests
 			DataGrid actionGrid = (DataGrid)Get(view, "actionGrid");
 			ProfileAction action = new ProfileAction(ActionTypes.Call, ActionTypes.Raise, 50);
 
+			// A header click leaves the rows in the order the row objects are found by.
+			object shown = situationGrid[1, 0];
+			System.Drawing.Rectangle header = situationGrid.GetCellBounds(0, 0);
+			MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y - 5, 0);
+			Call(situationGrid, "OnMouseDown", click);
+			Call(situationGrid, "OnMouseUp", click);
+			Assert.Equal(shown, situationGrid[1, 0]);
 			situationGrid.CurrentRowIndex = 1;
 			Assert.Equal(holeCards, ((CardView)Get(view, "cardView1")).Card.Text + " " + ((CardView)Get(view, "cardView2")).Card.Text);
 			actionGrid[6, 2] = action;

@@ -10,6 +10,7 @@ using PokerProfile.Data.TableTypes;
 using PokerProfile.Serialization;
 using Xunit;
 using ProfileAction = PokerProfile.Data.Action;
+using static Tests.TestHelpers;
 
 namespace Tests
 {
@@ -130,56 +131,6 @@ namespace Tests
 			ArrayList raised = ActionList.GetActionList(new Combination(RoundTypes.Flop, PositionTypes.Late, PotStateTypes.Raised));
 			Assert.Equal(new object[] { new ProfileAction(ActionTypes.Fold), new ProfileAction(ActionTypes.Call), new ProfileAction(ActionTypes.Reraise) },
 				raised.GetRange(0, 3).ToArray());
-		}
-
-		/// <summary>
-		/// An old binary profile: every action Null except, at pot state Raised, Fold/Call 25
-		/// (stored in the old pair order) for pre-flop group 5 at position code 6 and flop group 5
-		/// at position code 2; then notes, bluffing, check-raise and slow play with known values.
-		/// </summary>
-		private static byte[] MakeOldFormatFile()
-		{
-			MemoryStream stream = new MemoryStream();
-			BinaryWriter writer = new BinaryWriter(stream);
-			HandGroupsBase[] rounds = { HandGroupsProvider.Instance.PreFlopHandGroups, HandGroupsProvider.Instance.FlopHandGroups,
-				HandGroupsProvider.Instance.TurnHandGroups, HandGroupsProvider.Instance.RiverHandGroups };
-			for (int round = 0; round < rounds.Length; round++)
-				for (int group = 0; group < rounds[round].Items.Count; group++)
-					for (int position = 0; position < 7; position++)
-					{
-						writer.Write(position);
-						for (int potState = 0; potState < 5; potState++)
-						{
-							bool marked = group == 5 && potState == 2 && (round == 0 && position == 6 || round == 1 && position == 2);
-							writer.Write(marked ? 0 : 6);
-							writer.Write(marked ? 3 : 6);
-							writer.Write(marked ? 25 : 0);
-						}
-					}
-			writer.Write("plays tight".PadRight(500, '\0').ToCharArray());
-			for (int i = 0; i < 5; i++)
-				WriteOldPlayingStyle(writer, 10 * i);
-			for (int i = 0; i < 3; i++)
-			{
-				writer.Write(5 * i);
-				writer.Write(i);
-			}
-			writer.Write(4);
-			writer.Write(true);
-			for (int i = 0; i < 30; i++)
-			{
-				writer.Write(i);
-				WriteOldPlayingStyle(writer, i);
-			}
-			for (int i = 0; i < 10; i++)
-				WriteOldPlayingStyle(writer, 50 + i);
-			return stream.ToArray();
-		}
-
-		private static void WriteOldPlayingStyle(BinaryWriter writer, int value)
-		{
-			writer.Write(new byte[16]);
-			writer.Write(value);
 		}
 
 		[Fact]

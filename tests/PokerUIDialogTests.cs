@@ -238,8 +238,35 @@ namespace Tests
 			form.Show();
 			Assert.Equal("Default", ((System.Data.DataTable)Get(form, "settingsDataTable")).Rows[2]["Loose"]);
 			Assert.Equal("Default", ((ComboBox)Get(form, "tableTypesSettingsComboBox")).SelectedItem);
+
+			// Open… another file: its cells show and take a profile.
+			settings = new AutoLoadProfileSettings();
+			settings.TableTypeSettings = "Default";
+			foreach (string tableType in new string[] { "Undefined", "Tight", "Loose", "Aggressive" })
+				settings.AddTableType(tableType);
+			settings[5, "Aggressive"] = "Default";
+			string other = Path.Combine(folder, "Other.autload");
+			using (StreamWriter writer = new StreamWriter(other))
+				new XmlSerializer(typeof(AutoLoadProfileSettings)).Serialize(writer, settings);
+			OpenFileDialog open = (OpenFileDialog)Get(form, "openFileDialog");
+			open.FileName = other;
+			Dialogs("DialogForm", (Action<Form>)delegate(Form dialog) { ((Button)Get(open, "openSaveButton")).PerformClick(); });
+			Call(form, "openButton_Click");
+			System.Data.DataTable table = (System.Data.DataTable)Get(form, "settingsDataTable");
+			Assert.Equal("Default,", table.Rows[5]["Aggressive"] + "," + table.Rows[2]["Loose"]);
+			((DataGrid)Get(form, "settingsDataGrid")).CurrentCell = new DataGridCell(1, 1);
+			((ComboBox)Get(form, "profileComboBox")).SelectedItem = "Default";
+			Call(form, "saveButton_Click");
+			// New takes the profile named "Default", not the first listed.
+			ComboBox profiles = (ComboBox)Get(form, "defaultProfileComboBox");
+			profiles.Items.Insert(0, "Aggro");
+			Call(form, "newButton_Click");
+			Assert.Equal("Default", profiles.SelectedItem);
 			form.Dispose();
 			Assert.Equal(1, messages.Count);
+			using (StreamReader reader = new StreamReader(other))
+				settings = (AutoLoadProfileSettings)new XmlSerializer(typeof(AutoLoadProfileSettings)).Deserialize(reader);
+			Assert.Equal("Default Default", settings[1, "Tight"] + " " + settings[5, "Aggressive"]);
 		}
 
 		[Fact]

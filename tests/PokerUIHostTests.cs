@@ -55,7 +55,7 @@ namespace Tests
 		private string OldProfile(string name)
 		{
 			string path = Path.Combine(folder, name);
-			File.Copy(ProfileController.Instance.DefaultProfilePath, path);
+			File.WriteAllBytes(path, MakeOldFormatFile());
 			return path;
 		}
 		#endregion
@@ -70,7 +70,12 @@ namespace Tests
 			form.AddPokerClient(2, "SiteB");
 			form.SetPreflop(13, 26);
 			form.SetPlayer(1, "Alice");
+			// The type is drawn beside the name: the name's cell is repainted.
+			DataGrid grid = (DataGrid)Get(form, "tableDataGrid");
+			Rectangle repainted = Rectangle.Empty;
+			grid.Invalidated += delegate(object sender, InvalidateEventArgs e) { repainted = e.InvalidRect; };
 			form.SetPlayerType(1, "Tight", "Tight");
+			Assert.Equal(grid.GetCellBounds(0, 1), repainted);
 			form.AddPlayerAction(1, PlayerAction.Raise);
 			form.SetFlop(1, 14, 27);
 			form.AddPlayerAction(1, PlayerAction.Bet);

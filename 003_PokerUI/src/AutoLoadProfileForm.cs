@@ -642,7 +642,7 @@ namespace PokerUI
 			//
 			int selectedIndex								= FindStringExactIgnoreCase(defaultProfileComboBox, "Default");
 
-			if ( defaultProfileComboBox.Items.Count != 0 )
+			if ( selectedIndex == -1 && defaultProfileComboBox.Items.Count != 0 )
 				selectedIndex								= 0;
 
 			// Setting SelectedIndex fires the change handlers, which can mark the form modified.
@@ -657,7 +657,7 @@ namespace PokerUI
 			//
 			selectedIndex									= FindStringExactIgnoreCase(tableTypesSettingsComboBox, "Default");
 
-			if ( tableTypesSettingsComboBox.Items.Count != 0 )
+			if ( selectedIndex == -1 && tableTypesSettingsComboBox.Items.Count != 0 )
 				selectedIndex								= 0;
 
 			tableTypesSettingsComboBox.SelectedIndex		= selectedIndex;
@@ -1145,7 +1145,12 @@ namespace PokerUI
 				//
 				UpdateControlsData							();
 
-				updateUIState								( false );
+				// As on Load: the table types are checked before the grid is rebuilt.
+				bool isModified								= CheckTableTypes ();
+
+				RefreshSettingsGrid							();
+
+				updateUIState								( isModified );
 			}
 		}
 

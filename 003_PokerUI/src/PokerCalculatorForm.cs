@@ -913,10 +913,9 @@ namespace PokerUI
 		{
 			seats[seat - 1].Seat.PlayerType = typeName;
 			seats[seat - 1].Seat.PlayerTypePicture = typePicture;
-			// The grid row is (int)round, so the HandRound values PreFlop through River must line
-			// up with rows 1 to 4 added in the constructor. Row 0 holds player names, and column 0
-			// is the row header, so the seat number is the column index.
-			tableDataGrid.Invalidate(tableDataGrid.GetCellBounds((int)round, seat), false);
+			// The type is drawn with the name in the player row, row 0. Column 0 is the row
+			// header, so the seat number is the column index.
+			tableDataGrid.Invalidate(tableDataGrid.GetCellBounds(0, seat), false);
 		}
 		public void AddPlayerAction(int seat, PlayerAction action)
 		{

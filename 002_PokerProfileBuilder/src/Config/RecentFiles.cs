@@ -83,9 +83,12 @@ namespace PokerProfileBuilder.Config
       {
         arRecentFiles.RemoveAt(position);
       }
-      // Newest name always goes to index 0; nothing here trims the list to size, which is only the
-      // initial capacity.
+      // Newest name always goes to index 0; only the newest size names are kept.
       this.arRecentFiles.Insert(0, fileName);
+      if (arRecentFiles.Count > size)
+      {
+        arRecentFiles.RemoveRange(size, arRecentFiles.Count - size);
+      }
     }
 
     #endregion

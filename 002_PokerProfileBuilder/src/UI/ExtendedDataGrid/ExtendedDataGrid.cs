@@ -42,6 +42,9 @@ namespace PokerProfileBuilder.UI.ExtendedDataGrid
 			tableStyle.RowHeadersVisible = false;
 			TableStyles.Add(tableStyle);
 			CaptionVisible = false;
+			// Row objects are found by the grid's row index, so the rows keep the order they were added in.
+			AllowSorting = false;
+			tableStyle.AllowSorting = false;
 			// Rows come only from the grid's owner, so the table view allows no new or deleted rows.
 			table.DefaultView.AllowNew = false;
 			table.DefaultView.AllowDelete = false;
