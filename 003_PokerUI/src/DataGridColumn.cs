@@ -41,7 +41,7 @@ namespace PokerUI
 		}
 
 		/// <summary>
-		/// Looks first for Images\PlayerTypes\&lt;name&gt;.bmp beside the executable. Failing that,
+		/// Looks first for Images/PlayerTypes/&lt;name&gt;.bmp beside the executable. Failing that,
 		/// the name is taken as an absolute path or as a path relative to the executable folder.
 		/// Returns null when the image cannot be loaded.
 		/// </summary>

@@ -26,7 +26,7 @@ namespace PokerProfile.Data.TableTypes
 
 		/// <summary>
 		/// True when this is the factory's current settings; setting it true makes it current,
-		/// which raises TableTypeSettingsChanged. It uses the factory that made this adapter, not
+		/// which raises TableTypeSettingsChanged. It reads the factory's static instance, not
 		/// Instance, which may reload the list while a caller walks it.
 		/// </summary>
 		public bool IsCurrent
