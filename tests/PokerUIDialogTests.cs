@@ -123,6 +123,33 @@ namespace Tests
 		{
 			((ListView)Get(form, list)).Items[index].Selected = true;
 		}
+
+		/// <summary>An auto-load settings file on table types "Default" with one profile cell.</summary>
+		private string WriteAutoLoad(string name, string[] tableTypes, int row, string tableType)
+		{
+			AutoLoadProfileSettings settings = new AutoLoadProfileSettings();
+			settings.TableTypeSettings = "Default";
+			foreach (string type in tableTypes)
+				settings.AddTableType(type);
+			settings[row, tableType] = "Default";
+			string path = Path.Combine(folder, name);
+			using (StreamWriter writer = new StreamWriter(path))
+				new XmlSerializer(typeof(AutoLoadProfileSettings)).Serialize(writer, settings);
+			return path;
+		}
+
+		private static AutoLoadProfileSettings ReadAutoLoad(string path)
+		{
+			using (StreamReader reader = new StreamReader(path))
+				return (AutoLoadProfileSettings)new XmlSerializer(typeof(AutoLoadProfileSettings)).Deserialize(reader);
+		}
+
+		/// <summary>Chooses the profile "Default" in a cell of the auto-load grid.</summary>
+		private static void PickProfile(Form form, int row, int column)
+		{
+			((DataGrid)Get(form, "settingsDataGrid")).CurrentCell = new DataGridCell(row, column);
+			((ComboBox)Get(form, "profileComboBox")).SelectedItem = "Default";
+		}
 		#endregion
 
 		[Fact]
@@ -207,28 +234,19 @@ namespace Tests
 		[Fact]
 		public void AutoLoadSettingsTakeTheTableTypesAndAProfilePerCellThenSaveAndReopen()
 		{
-			AutoLoadProfileSettings settings = new AutoLoadProfileSettings();
-			settings.TableTypeSettings = "Default";
-			foreach (string tableType in new string[] { "Undefined", "Tight", "Gone" })
-				settings.AddTableType(tableType);
-			settings[0, "Tight"] = "Default";
-			string path = Path.Combine(folder, "Mine.autload");
-			using (StreamWriter writer = new StreamWriter(path))
-				new XmlSerializer(typeof(AutoLoadProfileSettings)).Serialize(writer, settings);
+			string path = WriteAutoLoad("Mine.autload", new string[] { "Undefined", "Tight", "Gone" }, 0, "Tight");
 
 			AutoLoadProfileForm form = new AutoLoadProfileForm();
 			form.FilePath = path;
 			Dialogs("MessageBoxForm", Message(DialogResult.Yes));
 			form.Show();
-			((DataGrid)Get(form, "settingsDataGrid")).CurrentCell = new DataGridCell(2, 2);
-			((ComboBox)Get(form, "profileComboBox")).SelectedItem = "Default";
+			PickProfile(form, 2, 2);
 			((ComboBox)Get(form, "defaultProfileComboBox")).SelectedItem = "Default";
 			Call(form, "saveButton_Click");
 			form.Dispose();
 			Assert.Equal(1, messages.Count);
 
-			using (StreamReader reader = new StreamReader(path))
-				settings = (AutoLoadProfileSettings)new XmlSerializer(typeof(AutoLoadProfileSettings)).Deserialize(reader);
+			AutoLoadProfileSettings settings = ReadAutoLoad(path);
 			Assert.Equal(new string[] { "Undefined", "Tight", "Loose", "Aggressive" }, settings.TableTypes);
 			Assert.Equal("Default Default Default", settings[0, "Tight"] + " " + settings[2, "Loose"] + " " + settings.DefaultProfile);
 			Assert.Equal(new string[] { "", "", "Default", "" }, settings.Settings[2]);
@@ -240,22 +258,14 @@ namespace Tests
 			Assert.Equal("Default", ((ComboBox)Get(form, "tableTypesSettingsComboBox")).SelectedItem);
 
 			// Open… another file: its cells show and take a profile.
-			settings = new AutoLoadProfileSettings();
-			settings.TableTypeSettings = "Default";
-			foreach (string tableType in new string[] { "Undefined", "Tight", "Loose", "Aggressive" })
-				settings.AddTableType(tableType);
-			settings[5, "Aggressive"] = "Default";
-			string other = Path.Combine(folder, "Other.autload");
-			using (StreamWriter writer = new StreamWriter(other))
-				new XmlSerializer(typeof(AutoLoadProfileSettings)).Serialize(writer, settings);
+			string other = WriteAutoLoad("Other.autload", new string[] { "Undefined", "Tight", "Loose", "Aggressive" }, 5, "Aggressive");
 			OpenFileDialog open = (OpenFileDialog)Get(form, "openFileDialog");
 			open.FileName = other;
 			Dialogs("DialogForm", (Action<Form>)delegate(Form dialog) { ((Button)Get(open, "openSaveButton")).PerformClick(); });
 			Call(form, "openButton_Click");
 			System.Data.DataTable table = (System.Data.DataTable)Get(form, "settingsDataTable");
 			Assert.Equal("Default,", table.Rows[5]["Aggressive"] + "," + table.Rows[2]["Loose"]);
-			((DataGrid)Get(form, "settingsDataGrid")).CurrentCell = new DataGridCell(1, 1);
-			((ComboBox)Get(form, "profileComboBox")).SelectedItem = "Default";
+			PickProfile(form, 1, 1);
 			Call(form, "saveButton_Click");
 			// New takes the profile named "Default", not the first listed.
 			ComboBox profiles = (ComboBox)Get(form, "defaultProfileComboBox");
@@ -264,8 +274,7 @@ namespace Tests
 			Assert.Equal("Default", profiles.SelectedItem);
 			form.Dispose();
 			Assert.Equal(1, messages.Count);
-			using (StreamReader reader = new StreamReader(other))
-				settings = (AutoLoadProfileSettings)new XmlSerializer(typeof(AutoLoadProfileSettings)).Deserialize(reader);
+			settings = ReadAutoLoad(other);
 			Assert.Equal("Default Default", settings[1, "Tight"] + " " + settings[5, "Aggressive"]);
 		}
 
