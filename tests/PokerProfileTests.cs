@@ -83,6 +83,12 @@ namespace Tests
 			File.WriteAllText(path, "<Profile><Version><Major>1</Major><Minor>5</Minor><Build>0</Build><Revision>0</Revision></Version></Profile>");
 			Assert.False(new ProfileSerializer2000().CanDeserialize(path));
 			Assert.Null(ProfileSerializer.Instance.GetProfileVersion(path));
+
+			// An empty Version element has no closing tag to end the scan: the end of the file does.
+			File.WriteAllText(path, "<Profile><Version/></Profile>");
+			System.Threading.Tasks.Task<bool> check = System.Threading.Tasks.Task.Run(() => new ProfileSerializer2000().CanDeserialize(path));
+			Assert.True(check.Wait(10000));
+			Assert.False(check.Result);
 		}
 
 		[Fact]

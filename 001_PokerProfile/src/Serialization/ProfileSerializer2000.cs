@@ -39,11 +39,11 @@ namespace PokerProfile.Serialization
 				{
 					if (reader.NodeType == XmlNodeType.Element && reader.Name.Equals("Version"))
 					{
-						// Scans children until the closing Version tag; Major, Minor, Build and
-						// Revision may appear in any order.
+						// Scans children until the closing Version tag or the end of the file;
+						// Major, Minor, Build and Revision may appear in any order.
 						while (isMore)
 						{
-							reader.Read();
+							isMore = reader.Read();
 
 							if (reader.NodeType == XmlNodeType.Element)
 							{
