@@ -321,6 +321,20 @@ namespace Tests
 			Assert.False(save.Enabled);
 			form.CurrentFilePath = Path.Combine(folder, "a.ppf");
 			Assert.True(save.Enabled);
+
+			// Yes on the save prompt writes the default profile only through Save As.
+			string defaultPath = ProfileController.Instance.DefaultProfilePath;
+			byte[] shipped = File.ReadAllBytes(defaultPath);
+			form.CurrentFilePath = defaultPath;
+			Modify(3);
+			string path = Path.Combine(folder, "mine.ppf");
+			Answer(DialogResult.Yes);
+			Choose("saveFileDialog", path);
+			Click("menuItemFileNew_Click", null);
+			byte[] written = File.ReadAllBytes(defaultPath);
+			File.WriteAllBytes(defaultPath, shipped);
+			Assert.Equal(shipped, written);
+			Assert.Equal(3, ProfileController.Instance.GetProfile(path).Bluffing.MaxPlayers);
 		}
 		#endregion
 

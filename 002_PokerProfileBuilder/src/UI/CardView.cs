@@ -125,8 +125,13 @@ namespace PokerProfileBuilder.UI
                 {
                     throw new FileNotFoundException("Image file for the passed card not found.", assemblyDirectory);
                 }
-                // A new Bitmap is created on every call, and the old Image is simply replaced.
+                // A new Bitmap is created on every call, and the old Image is disposed once replaced.
+                Image oldImage = pictureBox1.Image;
                 pictureBox1.Image = new Bitmap(assemblyDirectory);
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
         #endregion

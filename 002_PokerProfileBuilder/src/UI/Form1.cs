@@ -707,10 +707,8 @@ namespace PokerProfileBuilder.UI
 		}
 		private void EnableXPStyle()
 		{
-			// All three checks are always evaluated. Each version part is tested on its own, so
-			// 5.1 passes while 5.0 and 6.0 do not.
-			if(Environment.OSVersion.Version.Major > 4 &
-				Environment.OSVersion.Version.Minor > 0 &
+			// Both checks are always evaluated. Version 5.1 (XP) and later pass, 5.0 does not.
+			if(Environment.OSVersion.Version >= new Version(5, 1) &
 				File.Exists(Application.ExecutablePath + ".manifest") == true)
 			{
                 
@@ -753,7 +751,7 @@ namespace PokerProfileBuilder.UI
 		/// <summary>
 		/// Yes saves the profile and No discards the changes. Both clear the modified flag so the
 		/// same change is not asked about twice. Cancel leaves the flag set, and callers abort on
-		/// it.
+		/// it. Yes saves the default profile only through Save As, and cancelling that is Cancel.
 		/// </summary>
 		private DialogResult SaveFileAlert()
 		{
@@ -765,6 +763,13 @@ namespace PokerProfileBuilder.UI
 			switch(mbResult)
 			{
 				case DialogResult.Yes:
+					if(String.CompareOrdinal(CurrentFilePath, PokerProfile.ProfileController.Instance.DefaultProfilePath)==0)
+					{
+						menuItemFileSaveAs_Click(this, EventArgs.Empty);
+						if(IsProfileModified == true)
+							mbResult=DialogResult.Cancel;
+						break;
+					}
 					PokerProfile.ProfileController.Instance.SaveProfile(Profile, CurrentFilePath);
 					IsProfileModified=false;
 					break;

@@ -183,6 +183,8 @@ namespace PokerProfileBuilder.UI
 		{
 			if( disposing )
 			{
+				TableTypesSettingsFactory.TableTypeSettingsChanged -= 
+					new TableTypeSettingsChangedEventHandler(tableTypeSettings_Changed);
 				if (components != null) 
 				{
 					components.Dispose();
@@ -520,6 +522,7 @@ namespace PokerProfileBuilder.UI
                 Size sizeBluffingGrid = this.bluffingConditionGrid.Size;
                 UpdateBluffingItems();
                 this.Controls.Remove(bluffingConditionGrid);
+                this.bluffingConditionGrid.Dispose();
                 this.bluffingConditionGrid = new ProfileBluffingConditionGrid.ProfileBluffingConditionGrid();
                 this.bluffingConditionGrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
                         | System.Windows.Forms.AnchorStyles.Left) 

@@ -78,6 +78,7 @@ namespace PokerProfileBuilder.UI
 		{
 			if( disposing )
 			{
+				TableTypesSettingsFactory.TableTypeSettingsChanged -= new TableTypeSettingsChangedEventHandler(tableTypeSettings_Changed);
 				if(components != null)
 				{
 					components.Dispose();
@@ -172,6 +173,7 @@ namespace PokerProfileBuilder.UI
 			grid.TabIndex = checkRaiseGrid.TabIndex;
 			grid.GridDataModified += new System.EventHandler(this.checkRaiseGrid_GridDataModified);
 			this.Controls.Remove(checkRaiseGrid);
+			checkRaiseGrid.Dispose();
 			checkRaiseGrid = grid;
 			this.Controls.Add(checkRaiseGrid);
 			UpdateView();

@@ -343,6 +343,7 @@ namespace PokerProfileBuilder.UI
 
         this.OnControlDataModified(new EventArgs());
       }
+      dlg.Dispose();
     }
 
     private void actionGrid_GridDataModified(object sender, System.EventArgs e)

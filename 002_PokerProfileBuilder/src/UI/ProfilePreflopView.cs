@@ -288,6 +288,7 @@ namespace PokerProfileBuilder.UI
 
 				OnControlDataModified(new System.EventArgs());
 			}
+			copyActionRuleForm.Dispose();
 		}
 
 		private void actionGrid_GridDataModified(object sender, System.EventArgs e)

@@ -67,6 +67,7 @@ namespace PokerProfileBuilder.UI
     {
       if( disposing )
       {
+        TableTypesSettingsFactory.TableTypeSettingsChanged -= new TableTypeSettingsChangedEventHandler(tableTypeSettings_Changed);
         if(components != null)
         {
           components.Dispose();
@@ -150,6 +151,7 @@ namespace PokerProfileBuilder.UI
         this.UpdateSlowPlay();
 
         this.Controls.Remove(this.profileSlowPlayGrid);
+        this.profileSlowPlayGrid.Dispose();
 
         this.profileSlowPlayGrid = new PokerProfileBuilder.UI.ProfileSlowPlayGrid.ProfileSlowPlayGrid();
                 // 
