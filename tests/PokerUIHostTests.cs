@@ -225,6 +225,46 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ProfileUpdateOfTheDefaultFolderAsksAndRunsAgain()
+		{
+			string path = ProfileController.Instance.DefaultProfilePath;
+			byte[] shipped = File.ReadAllBytes(path);
+			PokerProfileUpdateController update = new PokerProfileUpdateController();
+			System.Action yesToThePrompt = delegate
+			{
+				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+				timer.Interval = 50;
+				timer.Tick += delegate
+				{
+					foreach (Form box in Application.OpenForms)
+						if (box.Modal && box.GetType().Name == "MessageBoxForm")
+						{
+							timer.Stop();
+							box.DialogResult = DialogResult.Yes;
+							return;
+						}
+				};
+				timer.Start();
+			};
+			try
+			{
+				// Updated after asking, then nothing left to update, then the same again.
+				yesToThePrompt();
+				update.UpdateDefaultFolderWithUI();
+				Assert.False(update.IsProfileNeedUpdate(path));
+				update.UpdateDefaultFolderWithUI();
+				File.WriteAllBytes(path, shipped);
+				yesToThePrompt();
+				update.UpdateDefaultFolderWithUI();
+				Assert.False(update.IsProfileNeedUpdate(path));
+			}
+			finally
+			{
+				File.WriteAllBytes(path, shipped);
+			}
+		}
+
+		[Fact]
 		public void SettingsAreSavedAndReadBack()
 		{
 			string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
@@ -267,6 +307,14 @@ namespace Tests
 				Assert.Equal("Pot", readTemplate.ItemsGroups[0].Items[0].Name);
 				Assert.Equal(5000, Config.Instance.SimulationHandsCount);
 				Assert.Equal(3, Config.Instance.OpponentsCount);
+
+				// Saved after Reload, a held settings object writes what it holds.
+				Config held = Config.Instance;
+				held.OpponentsCount = 4;
+				Config.Reload();
+				held.Save();
+				Config.Reload();
+				Assert.Equal(4, Config.Instance.OpponentsCount);
 			}
 			finally
 			{

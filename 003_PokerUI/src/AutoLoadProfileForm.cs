@@ -820,7 +820,7 @@ namespace PokerUI
 		private void EnableXPStyle()
 		{
 			// Check OS version
-			if (Environment.OSVersion.Version.Major > 4 & Environment.OSVersion.Version.Minor > 0)
+			if (Environment.OSVersion.Version >= new Version(5, 1))
 			{
 				// Check if the manifest file exists
 				if (File.Exists (Application.ExecutablePath + ".manifest"))
@@ -1258,7 +1258,10 @@ namespace PokerUI
 			stringFormat.Alignment							= StringAlignment.Near;
 			// Index -1 is the edit area, which shows the current selection, or nothing when there
 			// is none.
-			e.Graphics.DrawString( (e.Index == -1 ? (profileComboBox.SelectedIndex == -1 ? "" : (string)profileComboBox.SelectedItem) : (string)profileComboBox.Items[e.Index]), e.Font, new SolidBrush(e.ForeColor), e.Bounds, stringFormat);
+			SolidBrush foreBrush							= new SolidBrush(e.ForeColor);
+			e.Graphics.DrawString( (e.Index == -1 ? (profileComboBox.SelectedIndex == -1 ? "" : (string)profileComboBox.SelectedItem) : (string)profileComboBox.Items[e.Index]), e.Font, foreBrush, e.Bounds, stringFormat);
+			foreBrush.Dispose();
+			stringFormat.Dispose();
 		}
 
 		private void AutoLoadProfileForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)

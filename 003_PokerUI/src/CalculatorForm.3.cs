@@ -82,8 +82,7 @@ namespace PokerUI
         {
             // Buttons are switched to system drawing only when a .manifest file sits next to the
             // executable, so visual styles can apply to them.
-            if (Environment.OSVersion.Version.Major > 4 && 
-                Environment.OSVersion.Version.Minor > 0 && 
+            if (Environment.OSVersion.Version >= new Version(5, 1) && 
                 File.Exists(Application.ExecutablePath + ".manifest")) 
             {
                 for (int controlIndex = 0; controlIndex < this.Controls.Count; controlIndex++) 

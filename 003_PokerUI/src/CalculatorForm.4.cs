@@ -96,10 +96,10 @@ namespace PokerUI
        // combinationType counts from 1 while CombinationNames counts from 0, so type 1 names
        // element 0.
        ListViewItem item = probabilitiesListView.Items.Add(CombinationNames[(int)turnProbabilities[i].combinationType-1]);
-       // Probabilities below 0.01 get a fixed "< " label instead of a percentage. The "##.##"
-       // format drops a leading zero, so 0.2345 shows as "23.45" and 0.005 as "< " followed by
-       // ".01".
-       if (turnProbabilities[i].probability >= 0.01)
+       // Probabilities below 0.0001 (0.01%) get a fixed "< " label instead of a percentage. The
+       // "##.##" format drops a leading zero, so 0.2345 shows as "23.45", 0.005 as ".5" and
+       // 0.00005 as "< " followed by ".01".
+       if (turnProbabilities[i].probability >= 0.0001)
         item.SubItems.Add((turnProbabilities[i].probability*100).ToString("##.##"));
        else
         item.SubItems.Add("< " + (0.01).ToString("##.##"));
@@ -178,7 +178,7 @@ namespace PokerUI
      if (riverProbabilities[i].probability != 0)
      {
       ListViewItem item = probabilitiesListView.Items.Add(CombinationNames[(int)riverProbabilities[i].combinationType-1]);
-      if (riverProbabilities[i].probability >= 0.01)
+      if (riverProbabilities[i].probability >= 0.0001)
        item.SubItems.Add((riverProbabilities[i].probability*100).ToString("##.##"));
       else
        item.SubItems.Add("< " + (0.01).ToString("##.##"));

@@ -82,7 +82,7 @@ namespace PokerUI
             using (System.IO.FileStream fs = new FileStream(filename, FileMode.Create))
             {
                 XmlSerializer xs = new XmlSerializer(typeof(Config));
-                xs.Serialize(fs, instance);
+                xs.Serialize(fs, this);
             }
         }
         public object Clone()

@@ -208,6 +208,7 @@ namespace PokerUI
 						stringFormat.Alignment = StringAlignment.Near;
 
 						g.DrawString(value.ToString(), DataGridTableStyle.DataGrid.Font, foreBrush, bounds, stringFormat);
+						stringFormat.Dispose();
 					}
 				}
 				else
@@ -244,6 +245,7 @@ namespace PokerUI
 							stringFormat.Alignment = StringAlignment.Near;
 
 							g.DrawString(seat.PlayerName, DataGridTableStyle.DataGrid.Font, foreBrush, rect, stringFormat);
+							stringFormat.Dispose();
 						}
 					}
 					else

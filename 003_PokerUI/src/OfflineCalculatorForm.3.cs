@@ -85,9 +85,9 @@ namespace PokerUI
 		}
 		private void EnableXPStyle()
 		{
-			// Major and minor are tested separately: 5.1 and 6.1 pass, 5.0 and 6.0 do not. A
-			// .manifest file must also sit beside the executable.
-			if (Environment.OSVersion.Version.Major > 4 && Environment.OSVersion.Version.Minor > 0 && File.Exists(Application.ExecutablePath + ".manifest"))
+			// Version 5.1 and later pass, 5.0 does not. A .manifest file must also sit beside the
+			// executable.
+			if (Environment.OSVersion.Version >= new Version(5, 1) && File.Exists(Application.ExecutablePath + ".manifest"))
 			{
 				for (int i=0; i<Controls.Count; i++)
 				{

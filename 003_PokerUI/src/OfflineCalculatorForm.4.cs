@@ -290,7 +290,7 @@ namespace PokerUI
 			}
 
 			// Pumping messages shows the new labels and lets a Stop click clear simulation;
-			// returning false asks the simulation to stop.
+			// returning true asks the simulation to stop.
 			Application.DoEvents();
 			return !simulation;
 		}

@@ -617,9 +617,9 @@ namespace PokerUI
 
 		private void EnableXPStyle()
 		{
-			// Requires both a major version above 4 and a minor version above 0, plus a manifest
-			// file next to the executable. For example, 5.1 qualifies, while 5.0 and 6.0 do not.
-			if (Environment.OSVersion.Version.Major > 4 && Environment.OSVersion.Version.Minor > 0 &&
+			// Requires version 5.1 or later, plus a manifest file next to the executable. For
+			// example, 5.1 and 6.0 qualify, while 5.0 does not.
+			if (Environment.OSVersion.Version >= new Version(5, 1) &&
 				File.Exists(Application.ExecutablePath + ".manifest"))
 			{
 				for(int i = 0; i < Controls.Count; i++)
@@ -774,8 +774,8 @@ namespace PokerUI
 						StringTable.getString("string.playertypesform.messageboxtitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 	
-				//delete temporary file
-				if (tempSavePath != filePath && File.Exists(tempSavePath))
+				//delete temporary file, unless the old file is gone and it holds the only copy
+				if (tempSavePath != filePath && File.Exists(tempSavePath) && File.Exists(filePath))
 				{
 					try
 					{

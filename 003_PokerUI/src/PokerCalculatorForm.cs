@@ -174,6 +174,15 @@ namespace PokerUI
 				{
 					components.Dispose();
 				}
+				// The cached images are the form's own; the picture boxes do not dispose them.
+				foreach (Image image in cardsFaces)
+					if (image != null)
+						image.Dispose();
+				foreach (Image image in advices)
+					if (image != null)
+						image.Dispose();
+				if (cardDeck != null)
+					cardDeck.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -1067,8 +1076,7 @@ namespace PokerUI
 		{
 			// FlatStyle.System is applied only when the OS version check passes and a manifest
 			// sits beside the executable. Only then are the system-drawn buttons themed.
-			if ((Environment.OSVersion.Version.Major > 4 ) && 
-				(Environment.OSVersion.Version.Minor > 0 ) &&
+			if (Environment.OSVersion.Version >= new Version(5, 1) &&
 				(File.Exists(Application.ExecutablePath + ".manifest") == true))
 			{
 				for(int i=0; i < Controls.Count; i ++)

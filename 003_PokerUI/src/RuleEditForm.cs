@@ -235,10 +235,9 @@ namespace PokerUI
 
 		private void EnableXPStyle()
 		{
-			// All three tests always run because of the non-short-circuit &. The style only
+			// Both tests always run because of the non-short-circuit &. The style only
 			// applies when a manifest sits beside the executable.
-			if (Environment.OSVersion.Version.Major > 4 &
-				Environment.OSVersion.Version.Minor > 0 &
+			if (Environment.OSVersion.Version >= new Version(5, 1) &
 				System.IO.File.Exists(Application.ExecutablePath + ".manifest"))
 			{
 				for (int i = 0; i < this.Controls.Count; i++)

@@ -157,11 +157,9 @@ namespace PokerUI
         }
         private void EnableXPStyle()
         {
-            // Styling applies only when the major version is above 4 and the minor version above
-            // 0, so 5.1 qualifies and 5.0 does not. A .manifest file must also sit next to the
-            // executable.
-            if (Environment.OSVersion.Version.Major > 4 &&
-                Environment.OSVersion.Version.Minor > 0 &&
+            // Styling applies only from version 5.1 on, so 5.1 and 6.0 qualify and 5.0 does not. A
+            // .manifest file must also sit next to the executable.
+            if (Environment.OSVersion.Version >= new Version(5, 1) &&
                 File.Exists(Application.ExecutablePath + ".manifest"))
             {
                 for (int i = 0; i < Controls.Count; i++)

@@ -128,7 +128,7 @@ namespace PokerUI {
             // openFileDialog
             // 
             this.openFileDialog.Filter = "GIF (*.gif)|*.gif|PNG (*.png)|*.png|JPEG (*.jpg;*.jpeg)|*.jpg;*.jpeg|All Picture" +
-                " Files|*.gif;*.jpg;*.jpeg";
+                " Files|*.gif;*.png;*.jpg;*.jpeg";
             this.openFileDialog.RestoreDirectory = true;
             // 
             // TableTypeForm
@@ -164,7 +164,11 @@ namespace PokerUI {
             while (!ok && openFileDialog.ShowDialog() == DialogResult.OK) {
                 try {
                     using (FileStream fs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.Read)) {
-                        Image pic = Image.FromStream(fs);
+                        // The image reads its stream for as long as it lives, so it gets a copy
+                        // in memory that stays open after the file is closed.
+                        byte[] imageData = new byte[fs.Length];
+                        fs.Read(imageData, 0, imageData.Length);
+                        Image pic = Image.FromStream(new MemoryStream(imageData));
                         if (pic != null) {
                             // The previous image is disposed only after the new one has loaded, so
                             // a failed pick keeps the old picture. A Picture a caller obtained
@@ -223,8 +227,7 @@ namespace PokerUI {
             }
         }
         private void EnableXPStyle() {
-            if (Environment.OSVersion.Version.Major > 4 &&
-                Environment.OSVersion.Version.Minor > 0 &&
+            if (Environment.OSVersion.Version >= new Version(5, 1) &&
                 File.Exists(Application.ExecutablePath + ".manifest")) {
                 for (int i = 0; i < Controls.Count; i++) {
                     if (Controls[i].GetType().BaseType == typeof(ButtonBase)) {
@@ -244,7 +247,10 @@ namespace PokerUI {
                 if (File.Exists(pictureFilePath)) {
                     try {
                         using (FileStream fs = new FileStream(pictureFilePath, FileMode.Open, FileAccess.Read, FileShare.Read)) {
-                            picture = Image.FromStream(fs);
+                            // As in browseFileButton_Click, the image gets its own copy in memory.
+                            byte[] imageData = new byte[fs.Length];
+                            fs.Read(imageData, 0, imageData.Length);
+                            picture = Image.FromStream(new MemoryStream(imageData));
                         }
                     }
                     catch (Exception ex) {

@@ -405,14 +405,14 @@ namespace PokerUI
             // 
             // openFileDialog
             // 
-            this.openFileDialog.DefaultExt = "plrtypes";
+            this.openFileDialog.DefaultExt = "tbltypes";
             this.openFileDialog.Filter = "Table types settings files (*.tbltypes)|*.tbltypes";
             this.openFileDialog.RestoreDirectory = true;
             this.openFileDialog.ShowReadOnly = true;
             // 
             // saveFileDialog
             // 
-            this.saveFileDialog.DefaultExt = "plrtypes";
+            this.saveFileDialog.DefaultExt = "tbltypes";
             this.saveFileDialog.Filter = "Table types settings files (*.tbltypes)|*.tbltypes";
             this.saveFileDialog.RestoreDirectory = true;
             // 
@@ -617,10 +617,9 @@ namespace PokerUI
         }
         void EnableXPStyle()
         {
-            // All three tests use the non-short-circuit &, so they are always evaluated. Version
-            // 5.1 passes. Any version with minor 0, such as 6.0, does not.
-            if(Environment.OSVersion.Version.Major > 4 
-                & Environment.OSVersion.Version.Minor > 0
+            // Both tests use the non-short-circuit &, so they are always evaluated. Version 5.1
+            // and later pass, 5.0 does not.
+            if(Environment.OSVersion.Version >= new Version(5, 1)
                 & File.Exists(Application.ExecutablePath + ".manifest"))
             {
                 for(int i = 0;i < Controls.Count;i++) 
@@ -765,9 +764,10 @@ namespace PokerUI
                         + e.Message, StringTable.getString("string.tabletypesform.messageboxtitle"), 
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
-				// The temp file is removed after a failed save or a failed move. Errors while
-				// deleting it are ignored so the save result stands.
-				if(tmpFilePath != filePath && File.Exists(tmpFilePath) == true)
+				// The temp file is removed after a failed save, unless the old file is already
+				// deleted and the temp file holds the only copy. Errors while deleting it are
+				// ignored so the save result stands.
+				if(tmpFilePath != filePath && File.Exists(tmpFilePath) == true && File.Exists(filePath) == true)
 				{
 					try
 					{

@@ -62,6 +62,7 @@ namespace PokerUI.PokerProfileDebugger
 				{
 					components.Dispose();
 				}
+				pokerProfileDebuggerForm.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -175,6 +175,7 @@ namespace PokerUI.PokerProfileUpdate
 			// Closing ends the ShowDialog call on the form's thread.
 			updateProfilesForm.Close();
 			updateProfilesForm.Dispose();
+			updateProfilesForm = null;
 		}
 
 		private void OnSetCurrentFileName(string name)
@@ -197,6 +198,11 @@ namespace PokerUI.PokerProfileUpdate
 
 		private void StartUpdateProfilesForm()
 		{
+			lock (objLock)
+			{
+				isFormHandleCreated = false;
+			}
+
 			Thread thread = new Thread(new ThreadStart(UpdateProfilesFormThreadFunc));
 			thread.Start();
 
