@@ -66,27 +66,11 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The next modal dialog of the type (MessageBoxForm, a file dialog's DialogForm,
-		/// CopyFlopActionRuleForm) gets answered from a timer.
+		/// TestHelpers.WhenDialog, with its timer stopped when the test ends.
 		/// </summary>
 		private void WhenDialog(string typeName, System.Action<Form> answer)
 		{
-			Timer timer = new Timer();
-			timers.Add(timer);
-			timer.Interval = 100;
-			timer.Tick += delegate
-			{
-				foreach (Form dialog in Application.OpenForms)
-				{
-					if (dialog.Modal && dialog.GetType().Name == typeName)
-					{
-						timer.Stop();
-						answer(dialog);
-						return;
-					}
-				}
-			};
-			timer.Start();
+			timers.Add(TestHelpers.WhenDialog(typeName, answer));
 		}
 
 		private void Answer(DialogResult result)

@@ -232,19 +232,7 @@ namespace Tests
 			PokerProfileUpdateController update = new PokerProfileUpdateController();
 			System.Action yesToThePrompt = delegate
 			{
-				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-				timer.Interval = 50;
-				timer.Tick += delegate
-				{
-					foreach (Form box in Application.OpenForms)
-						if (box.Modal && box.GetType().Name == "MessageBoxForm")
-						{
-							timer.Stop();
-							box.DialogResult = DialogResult.Yes;
-							return;
-						}
-				};
-				timer.Start();
+				WhenDialog("MessageBoxForm", delegate(Form box) { box.DialogResult = DialogResult.Yes; });
 			};
 			try
 			{

@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Windows.Forms;
 using PokerProfile.Data.HandGroups;
 using Xunit;
 
@@ -14,7 +15,8 @@ namespace Tests
 {
 	/// <summary>
 	/// What the tests share: reaching the forms' private fields and handlers as the program's own
-	/// events do, reading what the Windows stand-in prints on stderr, and an old-format profile.
+	/// events do, answering modal dialogs, reading what the Windows stand-in prints on stderr, and an
+	/// old-format profile.
 	/// </summary>
 	internal static class TestHelpers
 	{
@@ -48,6 +50,30 @@ namespace Tests
 			while (type.GetMethod(name, Members) == null)
 				type = type.BaseType;
 			return type.GetMethod(name, Members).Invoke(obj, arguments.Length == 0 ? new object[] { obj, EventArgs.Empty } : arguments);
+		}
+
+		/// <summary>
+		/// The next modal dialog of the type (MessageBoxForm, a file dialog's DialogForm,
+		/// CopyFlopActionRuleForm) gets answered from the timer returned.
+		/// </summary>
+		internal static System.Windows.Forms.Timer WhenDialog(string typeName, Action<Form> answer)
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form dialog in Application.OpenForms)
+				{
+					if (dialog.Modal && dialog.GetType().Name == typeName)
+					{
+						timer.Stop();
+						answer(dialog);
+						return;
+					}
+				}
+			};
+			timer.Start();
+			return timer;
 		}
 
 		/// <summary>What the process writes on stderr while action runs.</summary>
