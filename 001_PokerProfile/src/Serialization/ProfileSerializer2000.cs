@@ -89,8 +89,8 @@ namespace PokerProfile.Serialization
 			}
 
 			// Runs after a caught XmlException too, with whatever parts were read before it.
-			ProfileVersion currentVersion = new ProfileVersion(major, minor, build, revision);
-			if (currentVersion == Version)
+			ProfileVersion fileVersion = new ProfileVersion(major, minor, build, revision);
+			if (fileVersion == Version)
 				isSucceed = true;
 
 			return isSucceed;

@@ -15,21 +15,21 @@ namespace PokerProfile.Serialization
 		/// </summary>
 		public static SlowPlay Deserialize(BinaryReader reader)
 		{
-			SlowPlay Sp = new SlowPlay();
+			SlowPlay slowPlay = new SlowPlay();
 
 			// Each Add takes a distinct key; a repeated hand type would throw.
-			Sp.Items.Add(HandTypes.Quads, PlayingStyleBinarySerializer.Deserialize(reader));
-			Sp.Items.Add(HandTypes.FullHouse, PlayingStyleBinarySerializer.Deserialize(reader));
-			Sp.Items.Add(HandTypes.NutFlush, PlayingStyleBinarySerializer.Deserialize(reader));
-			Sp.Items.Add(HandTypes.NonNutFlush, PlayingStyleBinarySerializer.Deserialize(reader));
-			Sp.Items.Add(HandTypes.NutStraight, PlayingStyleBinarySerializer.Deserialize(reader));
-			Sp.Items.Add(HandTypes.NonNutStraight, PlayingStyleBinarySerializer.Deserialize(reader));
-			Sp.Items.Add(HandTypes.Trip, PlayingStyleBinarySerializer.Deserialize(reader));
-			Sp.Items.Add(HandTypes.Set, PlayingStyleBinarySerializer.Deserialize(reader));
-			Sp.Items.Add(HandTypes.TwoPairsNoBoard, PlayingStyleBinarySerializer.Deserialize(reader));
-			Sp.Items.Add(HandTypes.TopPairNutKickerNoBoard, PlayingStyleBinarySerializer.Deserialize(reader));
+			slowPlay.Items.Add(HandTypes.Quads, PlayingStyleBinarySerializer.Deserialize(reader));
+			slowPlay.Items.Add(HandTypes.FullHouse, PlayingStyleBinarySerializer.Deserialize(reader));
+			slowPlay.Items.Add(HandTypes.NutFlush, PlayingStyleBinarySerializer.Deserialize(reader));
+			slowPlay.Items.Add(HandTypes.NonNutFlush, PlayingStyleBinarySerializer.Deserialize(reader));
+			slowPlay.Items.Add(HandTypes.NutStraight, PlayingStyleBinarySerializer.Deserialize(reader));
+			slowPlay.Items.Add(HandTypes.NonNutStraight, PlayingStyleBinarySerializer.Deserialize(reader));
+			slowPlay.Items.Add(HandTypes.Trip, PlayingStyleBinarySerializer.Deserialize(reader));
+			slowPlay.Items.Add(HandTypes.Set, PlayingStyleBinarySerializer.Deserialize(reader));
+			slowPlay.Items.Add(HandTypes.TwoPairsNoBoard, PlayingStyleBinarySerializer.Deserialize(reader));
+			slowPlay.Items.Add(HandTypes.TopPairNutKickerNoBoard, PlayingStyleBinarySerializer.Deserialize(reader));
 
-			return Sp;
+			return slowPlay;
 		}
 	}
 }
