@@ -14,21 +14,21 @@ namespace Tests
 {
 	/// <summary>
 	/// The editor's table-type settings strip and its Bluffing, CheckRaise, SlowPlay and Notes tabs,
-	/// driven through Form1. A second settings file TestTabs (Tight, Passive) sits beside Default
+	/// driven through ProfileForm. A second settings file TestTabs (Tight, Passive) sits beside Default
 	/// (Tight, Loose, Aggressive) while they run.
 	/// </summary>
 	public class BuilderTableTypeTabsTests : IDisposable
 	{
 		private string folder = Path.Combine(Path.GetTempPath(), "buildertabstests-" + Guid.NewGuid().ToString("N"));
 		private string settingsFile = Path.Combine(TableTypesSettingsFactory.Instance.TableTypeSettingsPath, "TestTabs.tbltypes");
-		private Form1 form;
+		private ProfileForm form;
 
 		public BuilderTableTypeTabsTests()
 		{
 			Directory.CreateDirectory(folder);
 			File.WriteAllText(settingsFile, "<TableTypesSettings><TableTypes><TableType Name=\"Tight\" /><TableType Name=\"Passive\" /></TableTypes></TableTypesSettings>");
 			Directory.SetLastWriteTimeUtc(TableTypesSettingsFactory.Instance.TableTypeSettingsPath, DateTime.UtcNow.AddSeconds(1));
-			form = new Form1();
+			form = new ProfileForm();
 			form.Show();
 			form.Profile = ProfileController.Instance.MakeNewProfile();
 			SelectSettings("Default");

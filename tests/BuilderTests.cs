@@ -13,14 +13,14 @@ using static Tests.TestHelpers;
 namespace Tests
 {
 	/// <summary>
-	/// The profile editor driven through Form1 and its menu handlers: start, the File and Settings
+	/// The profile editor driven through ProfileForm and its menu handlers: start, the File and Settings
 	/// menus, and the PreFlop, Flop, Turn and River tabs. Per-user settings go to a temporary folder.
 	/// </summary>
 	public class BuilderTests : IDisposable
 	{
 		private string folder = Path.Combine(Path.GetTempPath(), "buildertests-" + Guid.NewGuid().ToString("N"));
 		private string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-		private Form1 form;
+		private ProfileForm form;
 		private System.Collections.ArrayList timers = new System.Collections.ArrayList();
 
 		public BuilderTests()
@@ -47,7 +47,7 @@ namespace Tests
 		/// </summary>
 		private void Click(string handler, object sender)
 		{
-			typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { sender, EventArgs.Empty });
+			typeof(ProfileForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { sender, EventArgs.Empty });
 		}
 
 		/// <summary>
@@ -58,9 +58,9 @@ namespace Tests
 			typeof(UserConfig).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
 		}
 
-		private Form1 Start()
+		private ProfileForm Start()
 		{
-			form = new Form1();
+			form = new ProfileForm();
 			form.Show();
 			return form;
 		}
@@ -128,7 +128,7 @@ namespace Tests
 			string path = SaveProfile("last.ppf", 6);
 			UserConfig.Instance.LastFileOpened = path;
 
-			form = new Form1();
+			form = new ProfileForm();
 			Assert.True(((Form)Get(PokerProfileBuilder.UI.StatusBox.StatusBoxController.Instance, "form")).Visible);
 			form.Show();
 

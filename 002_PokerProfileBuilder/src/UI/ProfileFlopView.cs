@@ -322,7 +322,7 @@ namespace PokerProfileBuilder.UI
 
         if (buttonSettings != null)
         {
-          this.actionGrid.ActionRule = ((ICloneable)buttonSettings.ActionRule).Clone() as PokerProfile.Data.ActionRule;
+          this.actionGrid.ActionRule = buttonSettings.ActionRule.Clone() as PokerProfile.Data.ActionRule;
 
           this.OnControlDataModified(new EventArgs());
         }
@@ -339,7 +339,7 @@ namespace PokerProfileBuilder.UI
 
       if (DialogResult.OK == dlg.ShowDialog())
       {
-        this.actionGrid.ActionRule = ((ICloneable)dlg.ActionRule).Clone() as PokerProfile.Data.ActionRule;
+        this.actionGrid.ActionRule = dlg.ActionRule.Clone() as PokerProfile.Data.ActionRule;
 
         this.OnControlDataModified(new EventArgs());
       }

@@ -270,7 +270,7 @@ namespace PokerProfileBuilder.UI
 					// The preset is cloned so that later grid edits don't alter the stored button
 					// settings. The result reaches preFlopRules only when the row changes or the
 					// property is read.
-					actionGrid.ActionRule = ((System.ICloneable)buttonSettings.ActionRule).Clone() as PokerProfile.Data.ActionRule;
+					actionGrid.ActionRule = buttonSettings.ActionRule.Clone() as PokerProfile.Data.ActionRule;
 
 					OnControlDataModified(new System.EventArgs());
 				}
@@ -284,7 +284,7 @@ namespace PokerProfileBuilder.UI
 			// Cancelling leaves the rule as it was and reports nothing.
 			if (DialogResult.OK == copyActionRuleForm.ShowDialog())
 			{
-				actionGrid.ActionRule = ((System.ICloneable)copyActionRuleForm.ActionRule).Clone() as PokerProfile.Data.ActionRule;
+				actionGrid.ActionRule = copyActionRuleForm.ActionRule.Clone() as PokerProfile.Data.ActionRule;
 
 				OnControlDataModified(new System.EventArgs());
 			}

@@ -125,11 +125,11 @@ namespace PokerProfileBuilder.UI
         return;
       }
 
-      for (PokerProfile.Data.HandTypes handType01 = PokerProfile.Data.HandTypes.Min;
-        handType01 <= PokerProfile.Data.HandTypes.Max;
-        handType01++)
+      for (PokerProfile.Data.HandTypes handType = PokerProfile.Data.HandTypes.Min;
+        handType <= PokerProfile.Data.HandTypes.Max;
+        handType++)
       {
-        slowPlay.Items[handType01] = profileSlowPlayGrid.PlayingStyles[handType01];
+        slowPlay.Items[handType] = profileSlowPlayGrid.PlayingStyles[handType];
       }
     }
     private void ProfileSlowPlayView_Load(object sender, System.EventArgs e)

@@ -10,7 +10,7 @@ namespace PokerProfileBuilder.UI
 	/// Main window that holds one tab per part of the profile. It tracks the file path and the
 	/// unsaved state, and it asks before discarding changes.
 	/// </summary>
-	public class Form1 : System.Windows.Forms.Form
+	public class ProfileForm : System.Windows.Forms.Form
 	{
 		#region Private variables
 		
@@ -52,7 +52,7 @@ namespace PokerProfileBuilder.UI
 		#endregion 
 
 		#region Construction
-		public Form1()
+		public ProfileForm()
 		{
 			// The status box is shown before the designer code runs. The barrier is set to 20
 			// during InitializeComponent and to 90 after it, and OnLoad calls Complete once the
@@ -447,7 +447,7 @@ namespace PokerProfileBuilder.UI
 			this.profileTableTypeSettingsView1.Size = new System.Drawing.Size(744, 50);
 			this.profileTableTypeSettingsView1.TabIndex = 1;
             // 
-            // Form1
+            // ProfileForm
             // 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
 			this.ClientSize = new System.Drawing.Size(738, 553);
@@ -456,11 +456,11 @@ namespace PokerProfileBuilder.UI
 			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
 			this.Menu = this.mainMenu1;
 			this.MinimumSize = new System.Drawing.Size(700, 440);
-			this.Name = "Form1";
+			this.Name = "ProfileForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Poker Pro 2006";
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.Form1_Closing);
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.ProfileForm_Closing);
+			this.Load += new System.EventHandler(this.ProfileForm_Load);
 			this.panel1.ResumeLayout(false);
 			this.tabControl.ResumeLayout(false);
 			this.tabPagePreFlop.ResumeLayout(false);
@@ -484,7 +484,7 @@ namespace PokerProfileBuilder.UI
 		static void Main() 
 		{
             
-			System.Windows.Forms.Application.Run( new Form1() );
+			System.Windows.Forms.Application.Run( new ProfileForm() );
 			// This runs only after the main form has closed, so settings such as the last file and
 			// the four-colour option are written once, on exit.
 			Config.UserConfig.Instance.Save();
@@ -810,7 +810,7 @@ namespace PokerProfileBuilder.UI
 			}
 		}
 
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void ProfileForm_Load(object sender, System.EventArgs e)
 		{
 			EnableXPStyle();
 		}
@@ -855,7 +855,7 @@ namespace PokerProfileBuilder.UI
 			OnProfileModified();
 		}
 
-		private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		private void ProfileForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// The prompt appears only when there are unsaved changes, and choosing Cancel keeps
 			// the form open.
