@@ -62,7 +62,7 @@ namespace PokerUI
 		{
 			switch (m.Msg)
 			{
-				case (int)0x0215: // WM_CAPTURECHANGED
+				case User32.WM_CAPTURECHANGED:
 					// LParam names the window gaining capture, so capture moving to this popup
 					// itself raises no event.
 					if(m.LParam != base.Handle)
@@ -87,7 +87,7 @@ namespace PokerUI
 			this.DesktopBounds = rc;
 
 			// Bring the control to the top without activating it
-			User32.SetWindowPos(base.Handle, /* HWND_TOP */ new IntPtr(0), IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, (UIntPtr)(/* SWP_NOSIZE */ 0x0001 | /* SWP_NOMOVE */ 0x0002 | /* SWP_NOACTIVATE */ 0x0010));
+			User32.SetWindowPos(base.Handle, new IntPtr(User32.HWND_TOP), IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, (UIntPtr)(User32.SWP_NOSIZE | User32.SWP_NOMOVE | User32.SWP_NOACTIVATE));
 		}
 
 		public void HideControl()
@@ -115,7 +115,7 @@ namespace PokerUI
 			{
 				CreateParams createParams = base.CreateParams;
 				
-				createParams.ClassStyle = /* CS_VREDRAW */ 0x0001 | /* CS_HREDRAW */ 0x0002 | /* CS_SAVEBITS */ 0x0800;
+				createParams.ClassStyle = User32.CS_VREDRAW | User32.CS_HREDRAW | User32.CS_SAVEBITS;
 
 				createParams.X = 0;
 				createParams.Y = 0;
@@ -126,8 +126,8 @@ namespace PokerUI
 
 				// The popup style gives no caption or border. The tool-window flag keeps it off
 				// the taskbar, and topmost keeps it above other windows.
-				createParams.Style = /* WS_POPUP */ unchecked((int)0x80000000) | /* WS_CLIPSIBLINGS */ 0x04000000;
-				createParams.ExStyle = /* WS_EX_TOOLWINDOW */ 0x00000080 | /* WS_EX_TOPMOST */ 0x00000008;
+				createParams.Style = User32.WS_POPUP | User32.WS_CLIPSIBLINGS;
+				createParams.ExStyle = User32.WS_EX_TOOLWINDOW | User32.WS_EX_TOPMOST;
 
 				return createParams;
 			}

@@ -499,10 +499,9 @@ namespace PokerUI
 
 		private void helpButton_Click(object sender, System.EventArgs e)
 		{         
-			// Opens the help file next to the executable with its associated program; 5 is the
-			// Win32 SW_SHOW show command.
+			// Opens the help file next to the executable with its associated program.
 			Shell32.ShellExecuteW(this.Handle, "open", Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), 
-				"Hold'em Poker Calculator.html"), IntPtr.Zero, IntPtr.Zero, 5);
+				"Hold'em Poker Calculator.html"), IntPtr.Zero, IntPtr.Zero, Shell32.SW_SHOW);
 		}         
 	}
 

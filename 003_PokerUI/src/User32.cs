@@ -5,8 +5,8 @@ namespace PokerUI
 {
 	internal class User32
 	{
-		public const int CS_HREDRAW = 0x0001;
-		public const int CS_VREDRAW = 0x0002;
+		public const int CS_VREDRAW = 0x0001;
+		public const int CS_HREDRAW = 0x0002;
 		public const int CS_SAVEBITS = 0x0800;
 
 		public const int WS_CLIPSIBLINGS = 0x04000000;
