@@ -151,7 +151,7 @@ namespace PokerUI
         {
             // The box in sourcePictureBox is skipped so its current image is left untouched. The
             // same applies to moveCardId in the deck below.
-            if ((PictureBox)sourcePictureBox != pictureBoxPreflopCard1) 
+            if (sourcePictureBox != pictureBoxPreflopCard1) 
             {
                 if (pictureBoxPreflopCard1.Tag == null) 
                 {
@@ -161,7 +161,7 @@ namespace PokerUI
                     pictureBoxPreflopCard1.Image = GetCardFace(((Card)pictureBoxPreflopCard1.Tag).Id);
                 }
             }
-            if ((PictureBox)sourcePictureBox != pictureBoxPreflopCard2) 
+            if (sourcePictureBox != pictureBoxPreflopCard2) 
             {
                 if (pictureBoxPreflopCard2.Tag == null) 
                 {
@@ -171,7 +171,7 @@ namespace PokerUI
                     pictureBoxPreflopCard2.Image = GetCardFace(((Card)pictureBoxPreflopCard2.Tag).Id);
                 }
             }
-            if ((PictureBox)sourcePictureBox != pictureBoxFlopCard1) 
+            if (sourcePictureBox != pictureBoxFlopCard1) 
             {
                 if (pictureBoxFlopCard1.Tag == null) 
                 {
@@ -181,7 +181,7 @@ namespace PokerUI
                     pictureBoxFlopCard1.Image = GetCardFace(((Card)pictureBoxFlopCard1.Tag).Id);
                 }
             }
-            if ((PictureBox)sourcePictureBox != pictureBoxFlopCard2) 
+            if (sourcePictureBox != pictureBoxFlopCard2) 
             {
                 if (pictureBoxFlopCard2.Tag == null) 
                 {
@@ -191,7 +191,7 @@ namespace PokerUI
                     pictureBoxFlopCard2.Image = GetCardFace(((Card)pictureBoxFlopCard2.Tag).Id);
                 }
             }
-            if ((PictureBox)sourcePictureBox != pictureBoxFlopCard3) 
+            if (sourcePictureBox != pictureBoxFlopCard3) 
             {
                 if (pictureBoxFlopCard3.Tag == null) 
                 {
@@ -201,7 +201,7 @@ namespace PokerUI
                     pictureBoxFlopCard3.Image = GetCardFace(((Card)pictureBoxFlopCard3.Tag).Id);
                 }
             }
-            if ((PictureBox)sourcePictureBox != pictureBoxTurnCard) 
+            if (sourcePictureBox != pictureBoxTurnCard) 
             {
                 if (pictureBoxTurnCard.Tag == null) 
                 {
@@ -211,7 +211,7 @@ namespace PokerUI
                     pictureBoxTurnCard.Image = GetCardFace(((Card)pictureBoxTurnCard.Tag).Id);
                 }
             }
-            if ((PictureBox)sourcePictureBox != pictureBoxRiverCard) 
+            if (sourcePictureBox != pictureBoxRiverCard) 
             {
                 if (pictureBoxRiverCard.Tag == null) 
                 {
@@ -238,7 +238,7 @@ namespace PokerUI
             }
             for (int cardIndex = 0; cardIndex < opponentsCardsPictureBoxes.Length; cardIndex++) 
             {
-                if ((PictureBox)sourcePictureBox != opponentsCardsPictureBoxes[cardIndex]) 
+                if (sourcePictureBox != opponentsCardsPictureBoxes[cardIndex]) 
                 {
                     if (opponentsCardsPictureBoxes[cardIndex].Tag == null) 
                     {

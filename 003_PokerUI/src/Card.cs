@@ -32,7 +32,7 @@ namespace PokerUI
 			set
 			{
 				this.face = value;
-				if(this.suit != SUIT.SUIT_EMPTY && this.face != 0)
+				if(this.suit != SUIT.SUIT_EMPTY && this.face != FACE.FACE_EMPTY)
 				{
 					// Example: suit 1 with face 2 gives id 1*13 + 2 - 1 = 14.
 					this.id = (int)this.suit * 13 + (int)this.face - 1;
@@ -48,7 +48,7 @@ namespace PokerUI
 			set
 			{
 				this.suit = value;
-				if(this.suit != SUIT.SUIT_EMPTY && this.face != 0)
+				if(this.suit != SUIT.SUIT_EMPTY && this.face != FACE.FACE_EMPTY)
 				{
 					this.id = (int)this.suit * 13 + (int)this.face - 1;
 				}

@@ -42,8 +42,7 @@ namespace PokerUI
 			{
 				// CombinationType values 1 to 10 map to entries 0 to 9; any other value falls
 				// outside the array.
-				string typeName = CalculatorForm.CombinationNames[(int)this.CombinationType - 1];
-				return typeName;
+				return CalculatorForm.CombinationNames[(int)this.CombinationType - 1];
 			}
 		}
 

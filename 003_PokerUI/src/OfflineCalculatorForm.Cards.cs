@@ -139,7 +139,7 @@ namespace PokerUI
 			RefreshCards();
 
 			// Parameters
-			handsCountNumericUpDown.Value = (decimal)Config.Instance.SimulationHandsCount;
+			handsCountNumericUpDown.Value = Config.Instance.SimulationHandsCount;
 			// The stored count starts at 1 and the combo index at 0.
 			opponentsCountComboBox.SelectedIndex = Config.Instance.OpponentsCount - 1;
 
