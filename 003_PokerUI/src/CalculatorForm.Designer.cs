@@ -95,7 +95,7 @@ namespace PokerUI
 			this.outsColumnHeader = new System.Windows.Forms.ColumnHeader();
 			this.playerBestHandColumnHeader = new System.Windows.Forms.ColumnHeader();
 			this.playerBestHandRankColumnHeader = new System.Windows.Forms.ColumnHeader();
-			this.opponenstBestHandColumnHeader = new System.Windows.Forms.ColumnHeader();
+			this.opponentsBestHandColumnHeader = new System.Windows.Forms.ColumnHeader();
 			this.opponentsBestHandRankColumnHeader = new System.Windows.Forms.ColumnHeader();
 			this.buttonCalculate = new System.Windows.Forms.Button();
 			this.clearAllButton = new System.Windows.Forms.Button();
@@ -153,7 +153,7 @@ namespace PokerUI
 			this.card41PictureBox = new System.Windows.Forms.PictureBox();
 			this.opponentsCountComboBox = new System.Windows.Forms.ComboBox();
 			this.opponentsCountLabel = new System.Windows.Forms.Label();
-			this.opponnentsCardsGroupBox = new System.Windows.Forms.GroupBox();
+			this.opponentsCardsGroupBox = new System.Windows.Forms.GroupBox();
 			this.opponent9TiePercentageValueLabel = new System.Windows.Forms.Label();
 			this.opponent8TiePercentageValueLabel = new System.Windows.Forms.Label();
 			this.opponent7TiePercentageValueLabel = new System.Windows.Forms.Label();
@@ -193,7 +193,7 @@ namespace PokerUI
 			this.opponent1Card2PictureBox = new System.Windows.Forms.PictureBox();
 			this.opponent1Card1PictureBox = new System.Windows.Forms.PictureBox();
 			this.simulateHandsCountLabel = new System.Windows.Forms.Label();
-			this.hansCountNumericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.handsCountNumericUpDown = new System.Windows.Forms.NumericUpDown();
 			this.winPercentageLabel = new System.Windows.Forms.Label();
 			this.winPercentageValueLabel = new System.Windows.Forms.Label();
 			this.completeLabel = new System.Windows.Forms.Label();
@@ -254,8 +254,8 @@ namespace PokerUI
 			this.possibleHandsLabel = new System.Windows.Forms.Label();
 			this.tiePercentageLabel = new System.Windows.Forms.Label();
 			this.tiePercentageValueLabel = new System.Windows.Forms.Label();
-			this.opponnentsCardsGroupBox.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.hansCountNumericUpDown)).BeginInit();
+			this.opponentsCardsGroupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.handsCountNumericUpDown)).BeginInit();
 			this.playerGroupBox.SuspendLayout();
 			this.opponentsGroupBox.SuspendLayout();
 			this.SuspendLayout();
@@ -843,7 +843,7 @@ namespace PokerUI
 																									this.outsColumnHeader,
 																									this.playerBestHandColumnHeader,
 																									this.playerBestHandRankColumnHeader,
-																									this.opponenstBestHandColumnHeader,
+																									this.opponentsBestHandColumnHeader,
 																									this.opponentsBestHandRankColumnHeader});
 			this.probabilitiesListView.FullRowSelect = true;
 			this.probabilitiesListView.GridLines = true;
@@ -879,10 +879,10 @@ namespace PokerUI
 			this.playerBestHandRankColumnHeader.Text = "Rank";
 			this.playerBestHandRankColumnHeader.Width = 64;
 			// 
-			// opponenstBestHandColumnHeader
+			// opponentsBestHandColumnHeader
 			// 
-			this.opponenstBestHandColumnHeader.Text = "Opponents Best Hand";
-			this.opponenstBestHandColumnHeader.Width = 132;
+			this.opponentsBestHandColumnHeader.Text = "Opponents Best Hand";
+			this.opponentsBestHandColumnHeader.Width = 132;
 			// 
 			// opponentsBestHandRankColumnHeader
 			// 
@@ -1616,54 +1616,54 @@ namespace PokerUI
 			this.opponentsCountLabel.Text = "Opponents:";
 			this.opponentsCountLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// opponnentsCardsGroupBox
+			// opponentsCardsGroupBox
 			// 
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent9TiePercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent8TiePercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent7TiePercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent6TiePercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent5TiePercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent4TiePercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent3TiePercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent2TiePercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent1TiePercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponentsTiePercentageLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent9WinPercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent8WinPercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent7WinPercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent6WinPercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent5WinPercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent4WinPercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent3WinPercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent2WinPercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent1WinPercentageValueLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponentsWinPercentageLabel);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent9Card2PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent9Card1PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent8Card2PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent8Card1PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent7Card2PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent7Card1PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent6Card2PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent6Card1PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent5Card2PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent5Card1PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent4Card2PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent4Card1PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent3Card2PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent3Card1PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent2Card2PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent2Card1PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent1Card2PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponent1Card1PictureBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponentsCountComboBox);
-			this.opponnentsCardsGroupBox.Controls.Add(this.opponentsCountLabel);
-			this.opponnentsCardsGroupBox.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.opponnentsCardsGroupBox.Location = new System.Drawing.Point(8, 168);
-			this.opponnentsCardsGroupBox.Name = "opponnentsCardsGroupBox";
-			this.opponnentsCardsGroupBox.Size = new System.Drawing.Size(728, 104);
-			this.opponnentsCardsGroupBox.TabIndex = 96;
-			this.opponnentsCardsGroupBox.TabStop = false;
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent9TiePercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent8TiePercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent7TiePercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent6TiePercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent5TiePercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent4TiePercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent3TiePercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent2TiePercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent1TiePercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponentsTiePercentageLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent9WinPercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent8WinPercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent7WinPercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent6WinPercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent5WinPercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent4WinPercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent3WinPercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent2WinPercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent1WinPercentageValueLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponentsWinPercentageLabel);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent9Card2PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent9Card1PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent8Card2PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent8Card1PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent7Card2PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent7Card1PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent6Card2PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent6Card1PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent5Card2PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent5Card1PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent4Card2PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent4Card1PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent3Card2PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent3Card1PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent2Card2PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent2Card1PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent1Card2PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponent1Card1PictureBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponentsCountComboBox);
+			this.opponentsCardsGroupBox.Controls.Add(this.opponentsCountLabel);
+			this.opponentsCardsGroupBox.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.opponentsCardsGroupBox.Location = new System.Drawing.Point(8, 168);
+			this.opponentsCardsGroupBox.Name = "opponentsCardsGroupBox";
+			this.opponentsCardsGroupBox.Size = new System.Drawing.Size(728, 104);
+			this.opponentsCardsGroupBox.TabIndex = 96;
+			this.opponentsCardsGroupBox.TabStop = false;
 			// 
 			// opponent9TiePercentageValueLabel
 			// 
@@ -2091,28 +2091,28 @@ namespace PokerUI
 			this.simulateHandsCountLabel.Text = "Simulate Hands:";
 			this.simulateHandsCountLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// hansCountNumericUpDown
+			// handsCountNumericUpDown
 			// 
-			this.hansCountNumericUpDown.Increment = new System.Decimal(new int[] {
+			this.handsCountNumericUpDown.Increment = new System.Decimal(new int[] {
 																					 1000,
 																					 0,
 																					 0,
 																					 0});
-			this.hansCountNumericUpDown.Location = new System.Drawing.Point(503, 14);
-			this.hansCountNumericUpDown.Maximum = new System.Decimal(new int[] {
+			this.handsCountNumericUpDown.Location = new System.Drawing.Point(503, 14);
+			this.handsCountNumericUpDown.Maximum = new System.Decimal(new int[] {
 																				   10000000,
 																				   0,
 																				   0,
 																				   0});
-			this.hansCountNumericUpDown.Minimum = new System.Decimal(new int[] {
+			this.handsCountNumericUpDown.Minimum = new System.Decimal(new int[] {
 																				   2000,
 																				   0,
 																				   0,
 																				   0});
-			this.hansCountNumericUpDown.Name = "hansCountNumericUpDown";
-			this.hansCountNumericUpDown.Size = new System.Drawing.Size(96, 20);
-			this.hansCountNumericUpDown.TabIndex = 97;
-			this.hansCountNumericUpDown.Value = new decimal(new int[] {
+			this.handsCountNumericUpDown.Name = "handsCountNumericUpDown";
+			this.handsCountNumericUpDown.Size = new System.Drawing.Size(96, 20);
+			this.handsCountNumericUpDown.TabIndex = 97;
+			this.handsCountNumericUpDown.Value = new decimal(new int[] {
 																		  10000,
 																		  0,
 																		  0,
@@ -2725,7 +2725,7 @@ namespace PokerUI
 			this.ClientSize = new System.Drawing.Size(744, 614);
 			this.Controls.Add(this.tiePercentageLabel);
 			this.Controls.Add(this.tiePercentageValueLabel);
-			this.Controls.Add(this.opponnentsCardsGroupBox);
+			this.Controls.Add(this.opponentsCardsGroupBox);
 			this.Controls.Add(this.card50PictureBox);
 			this.Controls.Add(this.card52PictureBox);
 			this.Controls.Add(this.card51PictureBox);
@@ -2797,13 +2797,13 @@ namespace PokerUI
 			this.Controls.Add(this.completeValueLabel);
 			this.Controls.Add(this.completeLabel);
 			this.Controls.Add(this.simulateHandsCountLabel);
-			this.Controls.Add(this.hansCountNumericUpDown);
+			this.Controls.Add(this.handsCountNumericUpDown);
 			this.MinimumSize = new System.Drawing.Size(752, 560);
 			this.Name = "CalculatorForm";
 			this.Text = "Poker Calculator";
 			this.Load += new System.EventHandler(this.CalculatorForm_Load);
-			this.opponnentsCardsGroupBox.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.hansCountNumericUpDown)).EndInit();
+			this.opponentsCardsGroupBox.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.handsCountNumericUpDown)).EndInit();
 			this.playerGroupBox.ResumeLayout(false);
 			this.opponentsGroupBox.ResumeLayout(false);
 			this.ResumeLayout(false);

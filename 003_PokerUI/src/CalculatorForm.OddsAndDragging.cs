@@ -14,9 +14,9 @@ namespace PokerUI
 
    int riverCombination = 0;
    int riverCombinationRank = 0;
-   int opponentCombination = 0;
-   int opponentCombinationRank = 0;
-   int bestCombinationRank = 0;
+   int opponentRiverCombination = 0;
+   int opponentRiverCombinationRank = 0;
+   int totalHands = 0;
 
    int turnCombination = 0;
    int turnCombinationRank = 0;
@@ -61,30 +61,30 @@ namespace PokerUI
       ref opponentCurrentCombinationRank,
       ref opponentTurnCombination,
       ref opponentTurnCombinationRank,
-      ref opponentCombination,
-      ref opponentCombinationRank,
-      ref bestCombinationRank,
+      ref opponentRiverCombination,
+      ref opponentRiverCombinationRank,
+      ref totalHands,
       ref turnProbabilities,
       ref riverProbabilities);
 
-     Combination currentHand = new Combination(turnCombination);
+     Combination handOnTurn = new Combination(turnCombination);
 
-     playerBestHandOnTurnCard1PictureBox.Image = GetSmallCardFace(currentHand.Card1.Id);
-     playerBestHandOnTurnCard2PictureBox.Image = GetSmallCardFace(currentHand.Card2.Id);
-     playerBestHandOnTurnCard3PictureBox.Image = GetSmallCardFace(currentHand.Card3.Id);
-     playerBestHandOnTurnCard4PictureBox.Image = GetSmallCardFace(currentHand.Card4.Id);
-     playerBestHandOnTurnCard5PictureBox.Image = GetSmallCardFace(currentHand.Card5.Id);
-     playerBestHandOnTurnNameLabel.Text = currentHand.TypeName;
+     playerBestHandOnTurnCard1PictureBox.Image = GetSmallCardFace(handOnTurn.Card1.Id);
+     playerBestHandOnTurnCard2PictureBox.Image = GetSmallCardFace(handOnTurn.Card2.Id);
+     playerBestHandOnTurnCard3PictureBox.Image = GetSmallCardFace(handOnTurn.Card3.Id);
+     playerBestHandOnTurnCard4PictureBox.Image = GetSmallCardFace(handOnTurn.Card4.Id);
+     playerBestHandOnTurnCard5PictureBox.Image = GetSmallCardFace(handOnTurn.Card5.Id);
+     playerBestHandOnTurnNameLabel.Text = handOnTurn.TypeName;
      playerBestHandRankValueOnTurnLabel.Text = turnCombinationRank.ToString();
   
-     Combination opponentCurrentHand = new Combination(opponentTurnCombination);
+     Combination opponentHandOnTurn = new Combination(opponentTurnCombination);
 
-     opponentsBestHandOnTurnCard1PictureBox.Image = GetSmallCardFace(opponentCurrentHand.Card1.Id);
-     opponentsBestHandOnTurnCard2PictureBox.Image = GetSmallCardFace(opponentCurrentHand.Card2.Id);
-     opponentsBestHandOnTurnCard3PictureBox.Image = GetSmallCardFace(opponentCurrentHand.Card3.Id);
-     opponentsBestHandOnTurnCard4PictureBox.Image = GetSmallCardFace(opponentCurrentHand.Card4.Id);
-     opponentsBestHandOnTurnCard5PictureBox.Image = GetSmallCardFace(opponentCurrentHand.Card5.Id);
-     opponentsBestHandOnTurnNameLabel.Text = opponentCurrentHand.TypeName;
+     opponentsBestHandOnTurnCard1PictureBox.Image = GetSmallCardFace(opponentHandOnTurn.Card1.Id);
+     opponentsBestHandOnTurnCard2PictureBox.Image = GetSmallCardFace(opponentHandOnTurn.Card2.Id);
+     opponentsBestHandOnTurnCard3PictureBox.Image = GetSmallCardFace(opponentHandOnTurn.Card3.Id);
+     opponentsBestHandOnTurnCard4PictureBox.Image = GetSmallCardFace(opponentHandOnTurn.Card4.Id);
+     opponentsBestHandOnTurnCard5PictureBox.Image = GetSmallCardFace(opponentHandOnTurn.Card5.Id);
+     opponentsBestHandOnTurnNameLabel.Text = opponentHandOnTurn.TypeName;
      opponentsBestHandRankValueOnTurnLabel.Text = opponentTurnCombinationRank.ToString();
 
      // The loop ends at the first entry whose probability is exactly 1, so that entry and every
@@ -141,9 +141,9 @@ namespace PokerUI
       ref riverCombinationRank,
       ref opponentCurrentCombination,
       ref opponentCurrentCombinationRank,
-      ref opponentCombination,
-      ref opponentCombinationRank,
-      ref bestCombinationRank,
+      ref opponentRiverCombination,
+      ref opponentRiverCombinationRank,
+      ref totalHands,
       ref riverProbabilities);
     }
 
@@ -158,7 +158,7 @@ namespace PokerUI
     playerBestHandOnRiverNameLabel.Text = handOnRiver.TypeName;
     playerBestHandRankValueOnRiverLabel.Text = riverCombinationRank.ToString();
 
-    Combination opponentHandOnRiver = new Combination(opponentCombination);
+    Combination opponentHandOnRiver = new Combination(opponentRiverCombination);
 
     opponentsBestHandOnRiverCard1PictureBox.Image = GetSmallCardFace(opponentHandOnRiver.Card1.Id);
     opponentsBestHandOnRiverCard2PictureBox.Image = GetSmallCardFace(opponentHandOnRiver.Card2.Id);
@@ -166,7 +166,7 @@ namespace PokerUI
     opponentsBestHandOnRiverCard4PictureBox.Image = GetSmallCardFace(opponentHandOnRiver.Card4.Id);
     opponentsBestHandOnRiverCard5PictureBox.Image = GetSmallCardFace(opponentHandOnRiver.Card5.Id);
     opponentsBestHandOnRiverNameLabel.Text = opponentHandOnRiver.TypeName;
-    opponentsBestHandRankValueOnRiverLabel.Text = opponentCombinationRank.ToString();
+    opponentsBestHandRankValueOnRiverLabel.Text = opponentRiverCombinationRank.ToString();
 
     // The turn rows and their "On Turn" header are already in the list at this point. Recording
     // the count lets the "On River" header go just above the first river row. Example: header plus
@@ -220,28 +220,28 @@ namespace PokerUI
      ref currentCombinationRank,
      ref opponentCurrentCombination,
      ref opponentCurrentCombinationRank,
-     ref bestCombinationRank);
+     ref totalHands);
    }
 
    // The current hand is shown on every street, including the river.
-   Combination currentHand2 = new Combination(currentCombination);
+   Combination currentHand = new Combination(currentCombination);
 
-   playerCurrentHandCard1PictureBox.Image = GetSmallCardFace(currentHand2.Card1.Id);
-   playerCurrentHandCard2PictureBox.Image = GetSmallCardFace(currentHand2.Card2.Id);
-   playerCurrentHandCard3PictureBox.Image = GetSmallCardFace(currentHand2.Card3.Id);
-   playerCurrentHandCard4PictureBox.Image = GetSmallCardFace(currentHand2.Card4.Id);
-   playerCurrentHandCard5PictureBox.Image = GetSmallCardFace(currentHand2.Card5.Id);
-   playerCurrentHandNameLabel.Text = currentHand2.TypeName;
+   playerCurrentHandCard1PictureBox.Image = GetSmallCardFace(currentHand.Card1.Id);
+   playerCurrentHandCard2PictureBox.Image = GetSmallCardFace(currentHand.Card2.Id);
+   playerCurrentHandCard3PictureBox.Image = GetSmallCardFace(currentHand.Card3.Id);
+   playerCurrentHandCard4PictureBox.Image = GetSmallCardFace(currentHand.Card4.Id);
+   playerCurrentHandCard5PictureBox.Image = GetSmallCardFace(currentHand.Card5.Id);
+   playerCurrentHandNameLabel.Text = currentHand.TypeName;
    playerCurrentHandRankValueLabel.Text = currentCombinationRank.ToString();
 
-   Combination opponentCurrentHand2 = new Combination(opponentCurrentCombination);
+   Combination opponentCurrentHand = new Combination(opponentCurrentCombination);
 
-   opponentsBestCurrentHandCard1PictureBox.Image = GetSmallCardFace(opponentCurrentHand2.Card1.Id);
-   opponentsBestCurrentHandCard2PictureBox.Image = GetSmallCardFace(opponentCurrentHand2.Card2.Id);
-   opponentsBestCurrentHandCard3PictureBox.Image = GetSmallCardFace(opponentCurrentHand2.Card3.Id);
-   opponentsBestCurrentHandCard4PictureBox.Image = GetSmallCardFace(opponentCurrentHand2.Card4.Id);
-   opponentsBestCurrentHandCard5PictureBox.Image = GetSmallCardFace(opponentCurrentHand2.Card5.Id);
-   opponentsBestCurrentHandNameLabel.Text = opponentCurrentHand2.TypeName;
+   opponentsBestCurrentHandCard1PictureBox.Image = GetSmallCardFace(opponentCurrentHand.Card1.Id);
+   opponentsBestCurrentHandCard2PictureBox.Image = GetSmallCardFace(opponentCurrentHand.Card2.Id);
+   opponentsBestCurrentHandCard3PictureBox.Image = GetSmallCardFace(opponentCurrentHand.Card3.Id);
+   opponentsBestCurrentHandCard4PictureBox.Image = GetSmallCardFace(opponentCurrentHand.Card4.Id);
+   opponentsBestCurrentHandCard5PictureBox.Image = GetSmallCardFace(opponentCurrentHand.Card5.Id);
+   opponentsBestCurrentHandNameLabel.Text = opponentCurrentHand.TypeName;
    opponentsBestCurrentHandRankValueLabel.Text = opponentCurrentCombinationRank.ToString();
   }
 
@@ -545,22 +545,22 @@ namespace PokerUI
   {
    // handsCount counts the hands still to run, so the finished count is the total minus it.
    // Example: 10000 total and handsCount 7500 give 2500 done, and 500 wins give "20".
-   completeValueLabel.Text = Convert.ToString(Convert.ToInt32(hansCountNumericUpDown.Value) - handsCount);
+   completeValueLabel.Text = Convert.ToString(Convert.ToInt32(handsCountNumericUpDown.Value) - handsCount);
 
-   double winPercentageVale = winStatistics[0]*100.0/(Convert.ToInt32(hansCountNumericUpDown.Value)-handsCount);
-   if (winPercentageVale >= 0.01)
-    winPercentageValueLabel.Text = winPercentageVale.ToString("##.##");
+   double winPercentageValue = winStatistics[0]*100.0/(Convert.ToInt32(handsCountNumericUpDown.Value)-handsCount);
+   if (winPercentageValue >= 0.01)
+    winPercentageValueLabel.Text = winPercentageValue.ToString("##.##");
    else
-   if (winPercentageVale != 0)
+   if (winPercentageValue != 0)
     winPercentageValueLabel.Text = "< ,01";
    else
     winPercentageValueLabel.Text = ",0";
 
-   double tiePercentageVale = tieStatistics[0]*100.0/(Convert.ToInt32(hansCountNumericUpDown.Value)-handsCount);
-   if (tiePercentageVale >= 0.01)
-    tiePercentageValueLabel.Text = tiePercentageVale.ToString("##.##");
+   double tiePercentageValue = tieStatistics[0]*100.0/(Convert.ToInt32(handsCountNumericUpDown.Value)-handsCount);
+   if (tiePercentageValue >= 0.01)
+    tiePercentageValueLabel.Text = tiePercentageValue.ToString("##.##");
    else
-   if (tiePercentageVale != 0)
+   if (tiePercentageValue != 0)
     tiePercentageValueLabel.Text = "< ,01";
    else
     tiePercentageValueLabel.Text = ",0";
@@ -575,20 +575,20 @@ namespace PokerUI
      // Index 0 of the statistics belongs to the player. Opponents follow in seat order, but only
      // those whose first card slot (i*2) is filled. Example: seats 0 and 2 filled and seat 1 empty
      // means index 1 goes to seat 0 and index 2 to seat 2.
-     winPercentageVale = winStatistics[statOpponentsIndex]*100.0/(Convert.ToInt32(hansCountNumericUpDown.Value)-handsCount);
-     if (winPercentageVale >= 0.01)
-      opponentsWinPercentageValueLabels[i].Text = winPercentageVale.ToString("##.##");
+     winPercentageValue = winStatistics[statOpponentsIndex]*100.0/(Convert.ToInt32(handsCountNumericUpDown.Value)-handsCount);
+     if (winPercentageValue >= 0.01)
+      opponentsWinPercentageValueLabels[i].Text = winPercentageValue.ToString("##.##");
      else
-     if (winPercentageVale != 0)
+     if (winPercentageValue != 0)
       opponentsWinPercentageValueLabels[i].Text = "< ,01";
      else
       opponentsWinPercentageValueLabels[i].Text = ",0";
 
-     tiePercentageVale = tieStatistics[statOpponentsIndex]*100.0/(Convert.ToInt32(hansCountNumericUpDown.Value)-handsCount);
-     if (tiePercentageVale >= 0.01)
-      opponentsTiePercentageValueLabels[i].Text = tiePercentageVale.ToString("##.##");
+     tiePercentageValue = tieStatistics[statOpponentsIndex]*100.0/(Convert.ToInt32(handsCountNumericUpDown.Value)-handsCount);
+     if (tiePercentageValue >= 0.01)
+      opponentsTiePercentageValueLabels[i].Text = tiePercentageValue.ToString("##.##");
      else
-     if (tiePercentageVale != 0)
+     if (tiePercentageValue != 0)
       opponentsTiePercentageValueLabels[i].Text = "< ,01";
      else
       opponentsTiePercentageValueLabels[i].Text = ",0";

@@ -26,7 +26,7 @@ namespace PokerUI
 
 				opponentsCountComboBox.Enabled = false;
 				buttonCalculate.Enabled = false;
-				hansCountNumericUpDown.Enabled = false;
+				handsCountNumericUpDown.Enabled = false;
 				clearAllButton.Enabled = false;
 
 				string oldCaption = startStopSimulationButton.Text;
@@ -56,38 +56,38 @@ namespace PokerUI
 					}
 				}
 
-				ArrayList knownGroundCardsIDs = new ArrayList();
+				ArrayList knownTableCardsIDs = new ArrayList();
 
 				// The flop is taken as all three cards or none, keyed on its first card.
 				if(pictureBoxFlopCard1.Tag != null)
 				{
-					knownGroundCardsIDs.Add(((Card)pictureBoxFlopCard1.Tag).Id);
-					knownGroundCardsIDs.Add(((Card)pictureBoxFlopCard2.Tag).Id);
-					knownGroundCardsIDs.Add(((Card)pictureBoxFlopCard3.Tag).Id);
+					knownTableCardsIDs.Add(((Card)pictureBoxFlopCard1.Tag).Id);
+					knownTableCardsIDs.Add(((Card)pictureBoxFlopCard2.Tag).Id);
+					knownTableCardsIDs.Add(((Card)pictureBoxFlopCard3.Tag).Id);
 				}
 
 				if(pictureBoxTurnCard.Tag != null)
 				{
-					knownGroundCardsIDs.Add(((Card)pictureBoxTurnCard.Tag).Id);
+					knownTableCardsIDs.Add(((Card)pictureBoxTurnCard.Tag).Id);
 				}
 				if(pictureBoxRiverCard.Tag != null)
 				{
-					knownGroundCardsIDs.Add(((Card)pictureBoxRiverCard.Tag).Id);
+					knownTableCardsIDs.Add(((Card)pictureBoxRiverCard.Tag).Id);
 				}
 
-				int hansCount = Convert.ToInt32(hansCountNumericUpDown.Value);
+				int handsCount = Convert.ToInt32(handsCountNumericUpDown.Value);
 
 				int[] winArray = null;
 				int[] tieArray = null;
 
-				// The player count includes the player, hence opponentsCount + 1. hansCount goes
+				// The player count includes the player, hence opponentsCount + 1. handsCount goes
 				// in as the requested count and is read back as the hands left over, so requested
 				// minus returned is the number played.
-				PokerStatistics.Simulate((int[])knownCardsIDs.ToArray(typeof(int)), (int[])knownGroundCardsIDs.ToArray(typeof(int)), opponentsCount + 1, ref hansCount, 10000, this.notifyCallback, (IntPtr)0, ref winArray, ref tieArray);
+				PokerStatistics.Simulate((int[])knownCardsIDs.ToArray(typeof(int)), (int[])knownTableCardsIDs.ToArray(typeof(int)), opponentsCount + 1, ref handsCount, 10000, this.notifyCallback, IntPtr.Zero, ref winArray, ref tieArray);
 
-				completeValueLabel.Text = Convert.ToString(Convert.ToInt32(hansCountNumericUpDown.Value) - hansCount);
+				completeValueLabel.Text = Convert.ToString(Convert.ToInt32(handsCountNumericUpDown.Value) - handsCount);
 
-				double percentage = (double)winArray[0] * 100 / (Convert.ToInt32(hansCountNumericUpDown.Value) - hansCount);
+				double percentage = (double)winArray[0] * 100 / (Convert.ToInt32(handsCountNumericUpDown.Value) - handsCount);
 				if(percentage >= 0.01)
 				{
 					// Example: 2500 wins over 10000 played hands gives 25, printed as "25". Values
@@ -103,7 +103,7 @@ namespace PokerUI
 					winPercentageValueLabel.Text = ",0";
 				}
 
-				percentage = (double)tieArray[0] * 100 / (Convert.ToInt32(hansCountNumericUpDown.Value) - hansCount);
+				percentage = (double)tieArray[0] * 100 / (Convert.ToInt32(handsCountNumericUpDown.Value) - handsCount);
 				if(percentage >= 0.01)
 				{
 					tiePercentageValueLabel.Text = percentage.ToString("##.##");
@@ -124,7 +124,7 @@ namespace PokerUI
 				{
 					if(opponentsCardsPictureBoxes[i * 2].Tag != null)
 					{
-						percentage = (double)winArray[pos] * 100 / (Convert.ToInt32(hansCountNumericUpDown.Value) - hansCount);
+						percentage = (double)winArray[pos] * 100 / (Convert.ToInt32(handsCountNumericUpDown.Value) - handsCount);
 						if(percentage >= 0.01)
 						{
 							opponentsWinPercentageValueLabels[i].Text = percentage.ToString("##.##");
@@ -138,7 +138,7 @@ namespace PokerUI
 							opponentsWinPercentageValueLabels[i].Text = ",0";
 						}
 
-						percentage = (double)tieArray[pos] * 100 / (Convert.ToInt32(hansCountNumericUpDown.Value) - hansCount);
+						percentage = (double)tieArray[pos] * 100 / (Convert.ToInt32(handsCountNumericUpDown.Value) - handsCount);
 						if(percentage >= 0.01)
 						{
 							opponentsTiePercentageValueLabels[i].Text = percentage.ToString("##.##");
@@ -156,7 +156,7 @@ namespace PokerUI
 				}
 				// Controls come back only after Simulate has returned.
 				opponentsCountComboBox.Enabled = true;
-				hansCountNumericUpDown.Enabled = true;
+				handsCountNumericUpDown.Enabled = true;
 				clearAllButton.Enabled = true;
 
 				startStopSimulationButton.Text = oldCaption;

@@ -147,7 +147,7 @@ namespace PokerUI {
         private Button clearAllButton;
         private ColumnHeader playerBestHandColumnHeader;
         private ColumnHeader playerBestHandRankColumnHeader;
-        private ColumnHeader opponenstBestHandColumnHeader;
+        private ColumnHeader opponentsBestHandColumnHeader;
         private ColumnHeader opponentsBestHandRankColumnHeader;
         /// <summary>
         /// Fifty-two picture boxes, card1 through card52, one per card of a standard deck. They are
@@ -223,7 +223,7 @@ namespace PokerUI {
         private System.ComponentModel.Container components;
         private Label completeLabel;
         private Label completeValueLabel;
-        private NumericUpDown hansCountNumericUpDown;
+        private NumericUpDown handsCountNumericUpDown;
         /// <summary>
         /// Each best-hand row shows five cards, the size of a poker hand. The player has three
         /// rows, current, turn and river, giving 3 × 5 = 15 boxes, and the opponents' group repeats
@@ -274,7 +274,7 @@ namespace PokerUI {
         private PictureBox opponentsBestHandOnRiverCard3PictureBox;
         private GroupBox opponentsGroupBox;
         private Label possibleHandsLabel;
-        private GroupBox opponnentsCardsGroupBox;
+        private GroupBox opponentsCardsGroupBox;
         private Label simulateHandsCountLabel;
         private Label opponentsCountLabel;
         private Button startStopSimulationButton;

@@ -91,7 +91,7 @@ namespace PokerUI
 		private System.Windows.Forms.Button fullViewButton;
 		private bool resetAction = false;
 		private System.Windows.Forms.Timer actionTimer;
-		private bool actionTimoutElapsed = false;
+		private bool actionTimeoutElapsed = false;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -943,7 +943,7 @@ namespace PokerUI
 		{
 			if (advice == Advice.None)
 			{
-				if (actionTimoutElapsed)
+				if (actionTimeoutElapsed)
 					recommendedActionPictureBox.Image = null;
 				else
 				{
@@ -955,7 +955,7 @@ namespace PokerUI
 				recommendedActionPictureBox.Image = GetRecommendedActionImage(advice);
 
 				resetAction = false;
-				actionTimoutElapsed = false;
+				actionTimeoutElapsed = false;
 				// Stopping before starting restarts the full interval, so a new advice always gets
 				// its own 3 seconds.
 				actionTimer.Stop();
@@ -968,7 +968,7 @@ namespace PokerUI
 		/// </summary>
 		private void actionTimer_Tick(object sender, System.EventArgs e)
 		{
-			actionTimoutElapsed = true;
+			actionTimeoutElapsed = true;
 			actionTimer.Stop();
 			if (resetAction)
 			{
@@ -1100,14 +1100,14 @@ namespace PokerUI
 			caption = Text;
 
 			string directoryName = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-			string dialIconPath = Path.Combine(directoryName, DialogIcon);
-			if (File.Exists(dialIconPath))
+			string dialogIconPath = Path.Combine(directoryName, DialogIcon);
+			if (File.Exists(dialogIconPath))
 			{
 				try
 				{
 					// The icon is read through a stream with FileShare.Read. Any failure is
 					// ignored, and the default icon stays.
-					using (FileStream fs = new FileStream(dialIconPath,
+					using (FileStream fs = new FileStream(dialogIconPath,
 						FileMode.Open, FileAccess.Read, FileShare.Read))
 					{
 						Icon = new Icon(fs);

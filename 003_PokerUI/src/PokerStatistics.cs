@@ -121,7 +121,7 @@ namespace PokerUI
 		/// playersCards holds two cards per player, so the result arrays get Length / 2 entries;
 		/// for example, 6 cards give 3 players. handsCount is written back through ref.
 		/// </summary>
-		public static void Simulate(int [] playersCards, int [] tabelCards, int playersInPot, ref int handsCount, int notifyHandsCount, 
+		public static void Simulate(int [] playersCards, int [] tableCards, int playersInPot, ref int handsCount, int notifyHandsCount, 
 			NotifyCallback notifyCallback, IntPtr pParam, ref int [] winStatistics, ref int [] tieStatistics)
 		{
 			int intSize = Marshal.SizeOf(typeof(Int32));
@@ -132,10 +132,10 @@ namespace PokerUI
 			if (pPlayersCards != IntPtr.Zero)
 			{
 				Marshal.Copy(playersCards, 0, pPlayersCards, playersCards.Length);
-				IntPtr pTableCards = Marshal.AllocCoTaskMem(intSize * tabelCards.Length);
+				IntPtr pTableCards = Marshal.AllocCoTaskMem(intSize * tableCards.Length);
 				if (pTableCards != IntPtr.Zero)
 				{
-					Marshal.Copy(tabelCards, 0, pTableCards, tabelCards.Length); 
+					Marshal.Copy(tableCards, 0, pTableCards, tableCards.Length); 
 					// One int per player; the native side fills these, so they are not zeroed
 					// here.
 					IntPtr pWinStatistics = Marshal.AllocCoTaskMem(intSize * playersCards.Length / 2); 
@@ -144,7 +144,7 @@ namespace PokerUI
 						IntPtr pTieStatistics = Marshal.AllocCoTaskMem(intSize * playersCards.Length / 2); 
 						if (pTieStatistics != IntPtr.Zero)
 						{
-							Simulate(pPlayersCards, playersCards.Length, pTableCards, tabelCards.Length, playersInPot,
+							Simulate(pPlayersCards, playersCards.Length, pTableCards, tableCards.Length, playersInPot,
 								ref handsCount, notifyHandsCount, notifyCallback, pParam, pWinStatistics, pTieStatistics);
 
 							// Results must be copied out before the buffers are freed.
@@ -169,13 +169,13 @@ namespace PokerUI
 			ref int turnOpponentsBestHandRank, ref int riverOpponentsBestHand, ref int riverOpponentsBestHandRank, ref int totalHands,
 			ref COMBINATION_INFO [] turnCombinationsInfo, ref COMBINATION_INFO [] riverCombinationsInfo)
 		{
-			// Size of one record, 32 bytes, despite the name.
-			int intSize = Marshal.SizeOf(typeof(COMBINATION_INFO));
+			// Size of one record, 32 bytes.
+			int infoSize = Marshal.SizeOf(typeof(COMBINATION_INFO));
    			// Nine records per street: 9 * 32 = 288 bytes, matching the nine reads below.
-   			IntPtr pTurnCombinationsInfo = Marshal.AllocCoTaskMem(intSize * 9);
+   			IntPtr pTurnCombinationsInfo = Marshal.AllocCoTaskMem(infoSize * 9);
 			if (pTurnCombinationsInfo != IntPtr.Zero)
 			{
-				IntPtr pRiverCombinationsInfo = Marshal.AllocCoTaskMem(intSize * 9); 
+				IntPtr pRiverCombinationsInfo = Marshal.AllocCoTaskMem(infoSize * 9); 
 				if (pRiverCombinationsInfo != IntPtr.Zero)
 				{
 					// Turn and river records go to separate buffers; scalar results come back
@@ -191,7 +191,7 @@ namespace PokerUI
 					for (int i =0; i < turnCombinationsInfo.Length; i++)
 					{
 						turnCombinationsInfo[i] = (COMBINATION_INFO)Marshal.PtrToStructure(pItemCombinationsInfo, typeof(COMBINATION_INFO));
-						pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt64() + intSize);
+						pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt64() + infoSize);
 					}
 
 					riverCombinationsInfo = new COMBINATION_INFO [9];
@@ -199,7 +199,7 @@ namespace PokerUI
 					for (int i =0; i < riverCombinationsInfo.Length; i++)
 					{
 						riverCombinationsInfo[i] = (COMBINATION_INFO)Marshal.PtrToStructure(pItemCombinationsInfo, typeof(COMBINATION_INFO));
-						pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt64() + intSize);
+						pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt64() + infoSize);
 					}
 
 					// Frees only after both arrays are copied, river first, inside its own
@@ -218,10 +218,10 @@ namespace PokerUI
 			ref int opponentsBestHandRank, ref int riverOpponentsBestHand, ref int riverOpponentsBestHandRank, ref int totalHands,
 			ref COMBINATION_INFO [] riverCombinationsInfo)
 		{
-			int intSize = Marshal.SizeOf(typeof(COMBINATION_INFO));
+			int infoSize = Marshal.SizeOf(typeof(COMBINATION_INFO));
    			// Takes 9 * 32 = 288 bytes. If allocation returns zero, nothing is called and
    			// riverCombinationsInfo keeps its value.
-   			IntPtr pRiverCombinationsInfo = Marshal.AllocCoTaskMem(intSize * 9); 
+   			IntPtr pRiverCombinationsInfo = Marshal.AllocCoTaskMem(infoSize * 9); 
 			if (pRiverCombinationsInfo != IntPtr.Zero)
 			{
 				CalculateTurnCombinationProbabilities(hand1, hand2, flop1, flop2, flop3, turn, ref currentHand, ref currentHandRank, ref riverBestHand, 
@@ -233,7 +233,7 @@ namespace PokerUI
 				for (int i =0; i < riverCombinationsInfo.Length; i++)
 				{
 					riverCombinationsInfo[i] = (COMBINATION_INFO)Marshal.PtrToStructure(pItemCombinationsInfo, typeof(COMBINATION_INFO));
-					pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt64() + intSize);
+					pItemCombinationsInfo = new IntPtr(pItemCombinationsInfo.ToInt64() + infoSize);
 				}
 
 				Marshal.FreeCoTaskMem(pRiverCombinationsInfo);
