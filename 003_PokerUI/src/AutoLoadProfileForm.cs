@@ -625,11 +625,11 @@ namespace PokerUI
 			string[][] settings								= autoLoadProfileSettings.Settings;
 			for ( int i = 0; i < settings.Length; i++ )
 			{
-				DataRow dummy_row							= settingsDataTable.NewRow();
+				DataRow row									= settingsDataTable.NewRow();
 				for ( int j = 0; j < tableTypes.Length; j++ )
-					dummy_row[j]							= settings[i][j];
+					row[j]									= settings[i][j];
 
-				settingsDataTable.Rows.Add					( dummy_row );
+				settingsDataTable.Rows.Add					( row );
 			}
 
 			settingsDataGrid.DataSource						= settingsDataTable;
@@ -756,7 +756,7 @@ namespace PokerUI
 				//
 				// Compose file path
 				//
-				string filePath								= System.IO.Path.Combine(
+				string tableTypesSettingsPath				= System.IO.Path.Combine(
 																	System.IO.Path.Combine( 
 																		System.IO.Path.GetDirectoryName ( Application.ExecutablePath ),
 																		TableTypeSettingsFolder ),
@@ -767,7 +767,7 @@ namespace PokerUI
 					//
 					// Open file
 					//
-					using ( FileStream fs					= new FileStream ( filePath, FileMode.Open, FileAccess.Read, FileShare.Read ) )
+					using ( FileStream fs					= new FileStream ( tableTypesSettingsPath, FileMode.Open, FileAccess.Read, FileShare.Read ) )
 					{
 						XmlSerializer reader				= 
 							new XmlSerializer(typeof(TableTypesSettings));

@@ -22,13 +22,13 @@ namespace PokerUI
 		/// Action images are cached by enum value minus one, so PlayerAction values must run from 1
 		/// to 8.
 		/// </summary>
-		static Image[] playerActions = new Image[8];
+		static Image[] playerActionImages = new Image[8];
 
 		/// <summary>
 		/// Player-type images are keyed by picture name. A name whose load failed gets no entry, so
 		/// loading it is tried again on every paint.
 		/// </summary>
-		static Hashtable playerTypes = new Hashtable();
+		static Hashtable playerTypeImages = new Hashtable();
 		
 		private Seat seat;
 
@@ -60,24 +60,24 @@ namespace PokerUI
 				{
 					pathToCheck = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath),
 						pictureName);
-					pathToCheck = Shlwapi32.PathCanonicalize(pathToCheck);
+					pathToCheck = Shlwapi.PathCanonicalize(pathToCheck);
 				}
 			}
 
-			if (!playerTypes.ContainsKey(pictureName))
+			if (!playerTypeImages.ContainsKey(pictureName))
 			{
 				try
 				{
-					playerTypes[pictureName] = Image.FromFile(pathToCheck);
+					playerTypeImages[pictureName] = Image.FromFile(pathToCheck);
 				}
 				catch (Exception)
 				{
 				}
 			}
 
-			if (playerTypes.ContainsKey(pictureName))
+			if (playerTypeImages.ContainsKey(pictureName))
 			{
-				return (Image)playerTypes[pictureName];
+				return (Image)playerTypeImages[pictureName];
 			}
 			else
 			{
@@ -88,7 +88,7 @@ namespace PokerUI
 		static Image GetPlayerActionImage(PlayerAction playerAction)
 		{
 			// Each image is loaded once, on first use.
-			if (playerActions[((int)playerAction)-1] == null)
+			if (playerActionImages[((int)playerAction)-1] == null)
 			{
 				string fileName = null;
 				switch (playerAction)
@@ -123,10 +123,10 @@ namespace PokerUI
 				actionPath = Path.Combine(actionPath, fileName);
 				// Image.FromFile throws when the file is missing, and nothing here catches it, so
 				// the exception reaches the paint call.
-				playerActions[((int)playerAction)-1] = Image.FromFile(actionPath);
+				playerActionImages[((int)playerAction)-1] = Image.FromFile(actionPath);
 			}
 
-			return playerActions[((int)playerAction)-1];
+			return playerActionImages[((int)playerAction)-1];
 		}
 
 		public int PreferredWidth
@@ -223,20 +223,20 @@ namespace PokerUI
 							
 							if (seat.PlayerTypePicture != null)
 							{
-								Image playerType = GetPlayerTypeImage(seat.PlayerTypePicture);
+								Image playerTypeImage = GetPlayerTypeImage(seat.PlayerTypePicture);
 								
-								if (playerType != null)
+								if (playerTypeImage != null)
 								{
 									// A shorter image is centred vertically. For example, a
 									// 16-pixel cell and a 12-pixel image give top = bounds.Top +
 									// 2. A taller image starts at the top and is squeezed to the
 									// cell height.
-									int imageTop = bounds.Height-playerType.Height > 0 ? (bounds.Height-playerType.Height)/2+bounds.Top : bounds.Top;
+									int imageTop = bounds.Height-playerTypeImage.Height > 0 ? (bounds.Height-playerTypeImage.Height)/2+bounds.Top : bounds.Top;
 									// Icon width is capped at the cell height. The name text then
 									// starts one pixel to the right of the icon.
-									int imageWidth = playerType.Width > bounds.Height ? bounds.Height : playerType.Width;
-									g.DrawImage(playerType, bounds.Left, imageTop, 
-										imageWidth, bounds.Height >= playerType.Height ? playerType.Height : bounds.Height);
+									int imageWidth = playerTypeImage.Width > bounds.Height ? bounds.Height : playerTypeImage.Width;
+									g.DrawImage(playerTypeImage, bounds.Left, imageTop, 
+										imageWidth, bounds.Height >= playerTypeImage.Height ? playerTypeImage.Height : bounds.Height);
 
 									rect = new Rectangle(bounds.Left+imageWidth+1, bounds.Top, bounds.Width-imageWidth-1, bounds.Height);
 								}

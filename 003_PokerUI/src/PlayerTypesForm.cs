@@ -517,7 +517,7 @@ namespace PokerUI
 						string exePath = Path.GetDirectoryName(Application.ExecutablePath);
 						path = Path.Combine(exePath, pt.PictureFilePath);
 						//remove '..', '.' and convert '/' to '\' chars
-						path = Shlwapi32.PathCanonicalize(path);
+						path = Shlwapi.PathCanonicalize(path);
 					}
 
 					// Pictures that are missing or fail to load are skipped silently, and the item
@@ -900,26 +900,26 @@ namespace PokerUI
 
 		private void addRuleButton_Click(object sender, System.EventArgs e)
 		{
-			RuleEditForm ref0 = new RuleEditForm();
-			ref0.StatisticsVariables = statisticsSettings.PlayersStatistics.PlayerStatisticsVariables;
+			RuleEditForm dlg = new RuleEditForm();
+			dlg.StatisticsVariables = statisticsSettings.PlayersStatistics.PlayerStatisticsVariables;
 
 			// Rules can only be added with a type selected; the Add button is disabled otherwise.
 			PlayerType type = (PlayerType)typesListView.SelectedItems[0].Tag;
 			
-			if (ref0.ShowDialog(this) == DialogResult.OK)
+			if (dlg.ShowDialog(this) == DialogResult.OK)
 			{
 				Rule rule = new Rule();
-				rule.Condition = ref0.Condition;
-				rule.Variable = ref0.StatisticsVariable.Variable;
-				rule.Value1 = ref0.Value1;
+				rule.Condition = dlg.Condition;
+				rule.Variable = dlg.StatisticsVariable.Variable;
+				rule.Value1 = dlg.Value1;
 				// Value2 is stored only for Between; other conditions leave the Rule's own Value2
 				// untouched.
 				if (rule.Condition == ConditionType.Between)
 				{
-					rule.Value2 = ref0.Value2;
+					rule.Value2 = dlg.Value2;
 				}
 
-				ListViewItem item = rulesListView.Items.Add(ref0.StatisticsVariable.Name);
+				ListViewItem item = rulesListView.Items.Add(dlg.StatisticsVariable.Name);
 				item.SubItems.Add(ConditionItem.GetConditionName(rule.Condition));
 				item.SubItems.Add(rule.Value1.ToString());
 				item.SubItems.Add(rule.Condition == ConditionType.Between ? rule.Value2.ToString() : "");
@@ -934,8 +934,8 @@ namespace PokerUI
 
 		private void editRuleButton_Click(object sender, System.EventArgs e)
 		{
-			RuleEditForm ref0 = new RuleEditForm();
-			ref0.StatisticsVariables = statisticsSettings.PlayersStatistics.PlayerStatisticsVariables;
+			RuleEditForm dlg = new RuleEditForm();
+			dlg.StatisticsVariables = statisticsSettings.PlayersStatistics.PlayerStatisticsVariables;
 			
 			Rule rule = (Rule)rulesListView.SelectedItems[0].Tag;
 			
@@ -945,36 +945,36 @@ namespace PokerUI
 			{
 				if (sv.Variable == rule.Variable)
 				{
-					ref0.StatisticsVariable = sv;
+					dlg.StatisticsVariable = sv;
 					break;
 				}
 			}
 
-			ref0.Condition = rule.Condition;
-			ref0.Value1 = rule.Value1;
-			ref0.Value2 = rule.Value2;
+			dlg.Condition = rule.Condition;
+			dlg.Value1 = rule.Value1;
+			dlg.Value2 = rule.Value2;
 
-			if (ref0.ShowDialog(this) == DialogResult.OK)
+			if (dlg.ShowDialog(this) == DialogResult.OK)
 			{
 				// Value2 counts as a change only for Between, so edits to it under other
 				// conditions do not mark the settings modified.
-				if (ref0.StatisticsVariable.Variable != rule.Variable || ref0.Condition != rule.Condition ||
-					ref0.Value1 != rule.Value1 || (ref0.Condition == ConditionType.Between && ref0.Value2 != rule.Value2))
+				if (dlg.StatisticsVariable.Variable != rule.Variable || dlg.Condition != rule.Condition ||
+					dlg.Value1 != rule.Value1 || (dlg.Condition == ConditionType.Between && dlg.Value2 != rule.Value2))
 				{
-					rulesListView.SelectedItems[0].Text = ref0.StatisticsVariable.Name;
-					rulesListView.SelectedItems[0].SubItems[1].Text = ConditionItem.GetConditionName(ref0.Condition);
-					rulesListView.SelectedItems[0].SubItems[2].Text = ref0.Value1.ToString();
+					rulesListView.SelectedItems[0].Text = dlg.StatisticsVariable.Name;
+					rulesListView.SelectedItems[0].SubItems[1].Text = ConditionItem.GetConditionName(dlg.Condition);
+					rulesListView.SelectedItems[0].SubItems[2].Text = dlg.Value1.ToString();
 					
-					rule.Condition = ref0.Condition;
-					rule.Value1 = ref0.Value1;
+					rule.Condition = dlg.Condition;
+					rule.Value1 = dlg.Value1;
 			
-					if (ref0.Condition == ConditionType.Between)
+					if (dlg.Condition == ConditionType.Between)
 					{
-						rule.Value2 = ref0.Value2;
+						rule.Value2 = dlg.Value2;
 					}
-					rulesListView.SelectedItems[0].SubItems[3].Text = ref0.Condition == ConditionType.Between ? ref0.Value2.ToString() : "";
+					rulesListView.SelectedItems[0].SubItems[3].Text = dlg.Condition == ConditionType.Between ? dlg.Value2.ToString() : "";
 
-					rule.Variable = ref0.StatisticsVariable.Variable;
+					rule.Variable = dlg.StatisticsVariable.Variable;
 
 					updateUIState(true);
 				}

@@ -21,7 +21,7 @@ namespace PokerUI
 		private double value1 = 0;
 		private double value2 = 0;
 		private System.Windows.Forms.Label parameterLabel;
-		private System.Windows.Forms.Label valueVabel;
+		private System.Windows.Forms.Label valueLabel;
 		private System.Windows.Forms.Label conditionLabel;
 		private System.Windows.Forms.Label valueLabel2;
 
@@ -74,7 +74,7 @@ namespace PokerUI
 			this.cancelButton = new System.Windows.Forms.Button();
 			this.parameterLabel = new System.Windows.Forms.Label();
 			this.conditionLabel = new System.Windows.Forms.Label();
-			this.valueVabel = new System.Windows.Forms.Label();
+			this.valueLabel = new System.Windows.Forms.Label();
 			this.valueLabel2 = new System.Windows.Forms.Label();
 			((System.ComponentModel.ISupportInitialize)(this.firstValueNumericUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.secondValueNumericUpDown)).BeginInit();
@@ -147,14 +147,14 @@ namespace PokerUI
 			this.conditionLabel.Text = "Condition:";
 			this.conditionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// valueVabel
+			// valueLabel
 			// 
-			this.valueVabel.Location = new System.Drawing.Point(480, 8);
-			this.valueVabel.Name = "valueVabel";
-			this.valueVabel.Size = new System.Drawing.Size(48, 16);
-			this.valueVabel.TabIndex = 8;
-			this.valueVabel.Text = "Value:";
-			this.valueVabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.valueLabel.Location = new System.Drawing.Point(480, 8);
+			this.valueLabel.Name = "valueLabel";
+			this.valueLabel.Size = new System.Drawing.Size(48, 16);
+			this.valueLabel.TabIndex = 8;
+			this.valueLabel.Text = "Value:";
+			this.valueLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// valueLabel2
 			// 
@@ -170,7 +170,7 @@ namespace PokerUI
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(624, 104);
 			this.Controls.Add(this.valueLabel2);
-			this.Controls.Add(this.valueVabel);
+			this.Controls.Add(this.valueLabel);
 			this.Controls.Add(this.conditionLabel);
 			this.Controls.Add(this.parameterLabel);
 			this.Controls.Add(this.cancelButton);

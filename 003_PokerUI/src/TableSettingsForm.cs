@@ -210,17 +210,17 @@ namespace PokerUI
             }
 
             // auto rate player settings
-            string plrTypesFilePath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), PlayerTypeSettingsFolder);
+            string playerTypeSettingsFolderPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), PlayerTypeSettingsFolder);
             // Directory.GetFiles throws if either folder is missing beside the executable.
-            string[] settingsFiles = Directory.GetFiles(plrTypesFilePath, "*.plrtypes");
+            string[] settingsFiles = Directory.GetFiles(playerTypeSettingsFolderPath, "*.plrtypes");
             foreach (string file in settingsFiles)
             {
                 autoRatePlayerSettingsComboBox.Items.Add(Path.GetFileNameWithoutExtension(file));
             }
 
             // auto load profile settings
-            string autoLoadSettingsFilePath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), AutoLoadSettingsFolder);
-            settingsFiles = Directory.GetFiles(autoLoadSettingsFilePath, "*.autload");
+            string autoLoadSettingsFolderPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), AutoLoadSettingsFolder);
+            settingsFiles = Directory.GetFiles(autoLoadSettingsFolderPath, "*.autload");
             foreach (string file in settingsFiles)
             {
                 autoLoadProfileSettingsComboBox.Items.Add(Path.GetFileNameWithoutExtension(file));

@@ -298,7 +298,7 @@ namespace PokerUI {
                     && pictureFilePath.Length > 0
                     && Path.GetPathRoot(pictureFilePath) == Path.GetPathRoot(Path.GetDirectoryName(Application.ExecutablePath))) {
                     // Go relative
-                    return Shlwapi32.PathRelativePathTo(Path.GetDirectoryName(Application.ExecutablePath), true, pictureFilePath, false);
+                    return Shlwapi.PathRelativePathTo(Path.GetDirectoryName(Application.ExecutablePath), true, pictureFilePath, false);
                 }
                 // else
                 return pictureFilePath;
@@ -313,7 +313,7 @@ namespace PokerUI {
                     }
                     else {
                         pictureFilePath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), value);
-                        pictureFilePath = Shlwapi32.PathCanonicalize(pictureFilePath);
+                        pictureFilePath = Shlwapi.PathCanonicalize(pictureFilePath);
                     }
                 }
                 else {

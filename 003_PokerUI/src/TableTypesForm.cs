@@ -64,8 +64,8 @@ namespace PokerUI
 			// StatisticsSettings.xml must be in the executable's folder. If it is missing or
 			// unreadable, the constructor throws and the form is never created.
 			string assemblyPath = Path.GetDirectoryName(Application.ExecutablePath);
-			string filePath = Path.Combine(assemblyPath, TableTypesForm.StatisticsSettingsFileName);
-			using(FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read)) 
+			string statisticsSettingsPath = Path.Combine(assemblyPath, TableTypesForm.StatisticsSettingsFileName);
+			using(FileStream fs = new FileStream(statisticsSettingsPath, FileMode.Open, FileAccess.Read)) 
 			{
 				XmlSerializer xs = new XmlSerializer(typeof(StatisticsSettings));
 				statisticsSettings = (StatisticsSettings)xs.Deserialize(CreateSafeReader(fs));    
@@ -527,7 +527,7 @@ namespace PokerUI
 						// the folder of the settings file.
 						string assemblyPath = Path.GetDirectoryName(Application.ExecutablePath);
 						fullPicturePath = Path.Combine(assemblyPath, tt.PictureFilePath);
-						fullPicturePath = Shlwapi32.PathCanonicalize(fullPicturePath);
+						fullPicturePath = Shlwapi.PathCanonicalize(fullPicturePath);
 					}
 					if(File.Exists(fullPicturePath)) 
 					{
@@ -693,7 +693,7 @@ namespace PokerUI
         private bool SaveAs()
         {
             bool status = false;
-            string tmp = filePath;
+            string oldFilePath = filePath;
             if(filePath != null && filePath.Length > 0) 
             {
                 saveFileDialog.FileName = filePath;
@@ -713,7 +713,7 @@ namespace PokerUI
             // move later saves to the new name.
             if(!status) 
             {
-                filePath = tmp;
+                filePath = oldFilePath;
             }
             return status;
         }

@@ -13,7 +13,7 @@
  * else ERROR_FILE_NOT_FOUND (2); its only caller passes no parameters and no directory, so
  * those are ignored. The two path functions compute their results for real.
  *
- * The parameter types follow the C# declarations (User32.cs, Shell32.cs, Shlwapi32.cs):
+ * The parameter types follow the C# declarations (User32.cs, Shell32.cs, Shlwapi.cs):
  * C# int is int32_t, IntPtr is intptr_t, UIntPtr is uintptr_t, and a string marshalled with
  * CharSet.Unicode is a NUL-terminated UTF-16 string (uint16_t, not wchar_t).
  *
@@ -22,7 +22,7 @@
  * Both are separators, names are compared exactly (case-sensitively), and the results are
  * written with '/'. A path that does not start with '/' gives FALSE.
  *
- * The path functions' results: the C# callers (Shlwapi32.cs) read the output buffer with
+ * The path functions' results: the C# callers (Shlwapi.cs) read the output buffer with
  * Marshal.PtrToStringAuto, which on Mono under Linux reads a 1-byte (UTF-8) string, not
  * UTF-16. So the results are written in UTF-8 (at most MAX_PATH * 2 bytes with the NUL,
  * which is what the callers allocate room for).

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace PokerUI
 {
-	internal class Shlwapi32
+	internal class Shlwapi
 	{
 		public const int FILE_ATTRIBUTE_DIRECTORY = 0x00000010;
 		public const int FILE_ATTRIBUTE_NORMAL = 0x00000080;
@@ -14,7 +14,7 @@ namespace PokerUI
 		[DllImport (@"SHLWAPI.DLL", CharSet=CharSet.Unicode, SetLastError=true, ExactSpelling=true, CallingConvention=CallingConvention.StdCall)]
 		public static extern int PathCanonicalizeW (IntPtr lpszDst, String lpszSrc);
 
-		protected Shlwapi32() {}
+		protected Shlwapi() {}
 
 		public static string PathRelativePathTo(string pszFrom, bool isFromDirectory,
 			string pszTo, bool isToDirectory)
