@@ -1,6 +1,6 @@
 /*
  * PokerStatistics.c - the project's native odds engine (PokerStatistics.dll on Windows,
- * libPokerStatistics.so under Mono), called from 003_PokerUI/src/PokerStatistics.cs:
+ * libPokerStatistics.so under Mono), called from PokerUI/src/PokerStatistics.cs:
  *   - hand evaluation: the best five of five to seven cards;
  *   - exact enumeration of the cards still to come on the flop and on the turn
  *     (Calculate{Flop,Turn,River}CombinationProbabilities);
