@@ -763,7 +763,8 @@ namespace PokerProfileBuilder.UI
 			switch(mbResult)
 			{
 				case DialogResult.Yes:
-					if(String.CompareOrdinal(CurrentFilePath, PokerProfile.ProfileController.Instance.DefaultProfilePath)==0)
+					// Save is disabled for the default profile (see CurrentFilePath), so Yes goes through Save As.
+					if(menuItemFileSave.Enabled == false)
 					{
 						menuItemFileSaveAs_Click(this, EventArgs.Empty);
 						if(IsProfileModified == true)
